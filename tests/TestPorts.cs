@@ -1,5 +1,8 @@
 using System.Threading;
 
+// The tests share the database, the settings store and the program's static state: one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace VELRIVEX.Ambrosia.Tests
 {
     /// <summary>Free ports on this machine for the local stand-in servers of one test run.</summary>

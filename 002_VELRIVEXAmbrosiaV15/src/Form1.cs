@@ -16,7 +16,7 @@ namespace VELRIVEX.Ambrosia.V1._5
 
         private async void Form1_Load(object sender, EventArgs e)
         {
-            var uri = "https://orders.example/signalr";
+            var uri = VELRIVEX.Utils.AppSite.Instance.GetNodeValueByName("HubUrl");
             // Passing false keeps the URL exactly as given, so the client does not append its own
             // "/signalr" path to it.
             _signalRConnection = new HubConnection(uri, false);

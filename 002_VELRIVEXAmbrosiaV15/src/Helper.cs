@@ -5,6 +5,8 @@ using System.Windows.Forms;
 
 namespace VELRIVEX.Ambrosia.V1._5
 {
+    using Control = System.Windows.Forms.Control;
+
     class Helper
     {
         public enum Direction { Any, Horizontal, Vertical }

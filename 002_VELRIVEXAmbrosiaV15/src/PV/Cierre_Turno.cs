@@ -214,7 +214,7 @@ namespace VELRIVEX.Ambrosia.V1._5.PV
             }
 
             //ARQUEO DE CAJA
-            var Mov_Arqueo = Arqueo.Consultar(Program.Terminales.ID, dtp_fecha.Value.ToString("dd/MM/yyyy"), Globales.ToNullInt32(cbo_turn.SelectedValue));
+            var Mov_Arqueo = Business.Arqueo.Consultar(Program.Terminales.ID, dtp_fecha.Value.ToString("dd/MM/yyyy"), Globales.ToNullInt32(cbo_turn.SelectedValue));
             if (Mov_Arqueo.Count > 0)
             {
                 oTicket.TextoCentro("ARQUEO DE CAJA", false, false);

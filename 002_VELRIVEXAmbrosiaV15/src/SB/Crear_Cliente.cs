@@ -65,7 +65,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
 
             this.ReturnValue = 0;
 
-            VELRIVEX.Entities.Ventas.Clientes oEntidad = new Clientes();
+            VELRIVEX.Entities.Ventas.Clientes oEntidad = new Entities.Ventas.Clientes();
 
             oEntidad.ID = 0;
             oEntidad.Cli_Codigo = "";
@@ -351,7 +351,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                         iTipoDocumento == 1
                         )
                     {
-                        List<Clientes> lst_clientes = VELRIVEX.Business.Clientes.Consultar_By_Ruc(Globales.gEmpresaId, txtRuc.Text);
+                        List<Entities.Ventas.Clientes> lst_clientes = VELRIVEX.Business.Clientes.Consultar_By_Ruc(Globales.gEmpresaId, txtRuc.Text);
                         if (lst_clientes.Count == 0)
                         {
 

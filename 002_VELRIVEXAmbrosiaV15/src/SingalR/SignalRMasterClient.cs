@@ -15,7 +15,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SingalR
         public SignalRMasterClient(String device)
         {
             Device = device;
-            Connection = new HubConnection(string.Format("{0}/signalr", "https://service.example/"), false);
+            Connection = new HubConnection(VELRIVEX.Utils.AppSite.Instance.GetNodeValueByName("HubUrl"), false);
             Hub = Connection.CreateHubProxy("OrderHub");
             // Blocks the constructor until the hub connection is up. A failed start is thrown from
             // here, wrapped in an AggregateException.

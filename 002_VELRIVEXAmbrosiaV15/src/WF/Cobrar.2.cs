@@ -14,6 +14,7 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Clientes = VELRIVEX.Business.Clientes;
 
 namespace VELRIVEX.Ambrosia.V1._5.WF
 {
@@ -324,7 +325,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
 
             if (SysDialogs_OP.ShowQueseMessage("¿Esta seguro que desea grabar la venta?"))
             {
-                Charge_Sale();
+                Cobrar_Click(sender, e);
             }
         }
 

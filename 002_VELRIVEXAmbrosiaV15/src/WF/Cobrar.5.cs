@@ -270,7 +270,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     if (IdTicket > 0)
                     {
 
-                        if (AppSite.Instance.DataType == VELRIVEX.ConfigManager.DataType.Local)
+                        if (AppSite.Instance.DataType == VELRIVEX.ConfigManager.DataType.Cloud)
                         {
                             // This runs after the sale is saved. If the hub call throws, the outer
                             // catch shows the error, and printing and Limpiar are skipped for a

@@ -29,6 +29,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Automation;
 using System.Windows.Forms;
+using Serie_Documento = VELRIVEX.Entities.Ventas.Serie_Documento;
 
 namespace VELRIVEX.Ambrosia.V1._5.WF
 {
@@ -110,7 +111,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                 // This enables TLS 1.2 and 1.1 on .NET 4.5, where the default protocol set does
                 // not include them.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
-                _signalRConnection = new HubConnection("https://service.example/signalr", false);
+                _signalRConnection = new HubConnection(AppSite.Instance.GetNodeValueByName("HubUrl"), false);
                 _hubProxy = _signalRConnection.CreateHubProxy("OrderHub");
                 _signalRConnection.Start().Wait();
             }

@@ -1,0 +1,3 @@
+namespace VELRIVEX.Entities.Dominio
+{
+}

@@ -1,0 +1,11 @@
+namespace VELRIVEX.Utils
+{
+    public static class Formulario
+    {
+        public enum EEstado
+        {
+            Inicio,
+            Editar
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using VELRIVEX.Entities.Finanzas;
+using VELRIVEX.Utils;
+
+namespace VELRIVEX.Business
+{
+    public static class Arqueo
+    {
+        /// <summary>Arqueo de caja de la terminal en la fecha ("dd/MM/yyyy") y turno (0 todos).</summary>
+        public static List<Arqueo_Caja> Consultar(int Id_Terminal, string Fecha, int Id_Turno)
+        {
+            return SqlHelper.Lista<Arqueo_Caja>(
+                "SELECT Arq_Descripcion, Arq_Denominacion, Arq_Cantidad, Arq_Total FROM Arqueo WHERE Id_Terminal = @Id_Terminal " +
+                "AND Arq_Fecha = STR_TO_DATE(@Fecha, '%d/%m/%Y') AND (@Id_Turno = 0 OR Id_Turno = @Id_Turno) ORDER BY Arq_Denominacion DESC",
+                new { Id_Terminal, Fecha, Id_Turno });
+        }
+    }
+}

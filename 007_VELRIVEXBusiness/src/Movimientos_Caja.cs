@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using VELRIVEX.Utils;
+
+namespace VELRIVEX.Business
+{
+    public static class Movimientos_Caja
+    {
+        /// <summary>
+        /// Movimientos de caja de la sede entre dos fechas ("dd/MM/yyyy") cuya descripción contiene el
+        /// texto. Tipo, empleado, terminal, turno o movimiento 0 significa todos.
+        /// </summary>
+        public static List<Entities.Finanzas.Movimientos_Caja> Consultar(int Id_Sede, int Id_TipoMovimiento, string Fecha_Inicio, string Fecha_Fin,
+            string Descripcion, int Id_Empleado, int Id_Terminal, int Id_Turno, int ID)
+        {
+            return SqlHelper.Lista<Entities.Finanzas.Movimientos_Caja>(
+                "SELECT ID, Id_TipoMovimiento, DATE_FORMAT(Mov_Fecha, '%d/%m/%Y') AS Mov_Fecha, Mov_Hora, Mov_Descripcion, Mov_Monto FROM Movimientos_Caja " +
+                "WHERE Id_Sede = @Id_Sede AND Mov_Fecha BETWEEN STR_TO_DATE(@Fecha_Inicio, '%d/%m/%Y') AND STR_TO_DATE(@Fecha_Fin, '%d/%m/%Y') " +
+                "AND Mov_Descripcion LIKE CONCAT('%', @Descripcion, '%') AND (@Id_TipoMovimiento = 0 OR Id_TipoMovimiento = @Id_TipoMovimiento) " +
+                "AND (@Id_Empleado = 0 OR Id_Empleado = @Id_Empleado) AND (@Id_Terminal = 0 OR Id_Terminal = @Id_Terminal) " +
+                "AND (@Id_Turno = 0 OR Id_Turno = @Id_Turno) AND (@ID = 0 OR ID = @ID) ORDER BY Mov_Fecha, Mov_Hora, ID",
+                new { Id_Sede, Id_TipoMovimiento, Fecha_Inicio, Fecha_Fin, Descripcion = Descripcion ?? string.Empty, Id_Empleado, Id_Terminal, Id_Turno, ID });
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using VELRIVEX.Utils;
+
+namespace VELRIVEX.Business
+{
+    public static class Sunat_XML
+    {
+        /// <summary>Guarda el XML firmado del comprobante y deja su resumen y firma en la venta.</summary>
+        public static int Actualizar_XML_Sunat(Entities.Ventas.Sunat_XML oXml)
+        {
+            return SqlHelper.Transaccion(tr =>
+            {
+                SqlHelper.Ejecutar(tr,
+                    "UPDATE Facturacion SET Vent_ResumenFirma = @Sun_Resumen_Firma, Vent_ValorFirma = @Sun_Valor_Firma WHERE ID = @Id_Facturacion", oXml);
+                return SqlHelper.Ejecutar(tr,
+                    "INSERT INTO Sunat_XML (Id_Facturacion, Sun_XMLFirmado, Sun_Resumen_Firma, Sun_Valor_Firma) " +
+                    "VALUES (@Id_Facturacion, @Sun_XMLFirmado, @Sun_Resumen_Firma, @Sun_Valor_Firma) ON DUPLICATE KEY UPDATE " +
+                    "Sun_XMLFirmado = @Sun_XMLFirmado, Sun_Resumen_Firma = @Sun_Resumen_Firma, Sun_Valor_Firma = @Sun_Valor_Firma", oXml);
+            });
+        }
+    }
+}

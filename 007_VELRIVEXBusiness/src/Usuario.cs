@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using VELRIVEX.Utils;
+
+namespace VELRIVEX.Business
+{
+    /// <summary>Usuarios del sistema; Estado se graba 1 activo / 2 inactivo y se lee "Activo" / "Inactivo".</summary>
+    public static class Usuario
+    {
+        public static List<Entities.Sistema.Usuario> Consultar_Usuario(int Id_Rol)
+        {
+            return SqlHelper.Lista<Entities.Sistema.Usuario>(
+                "SELECT ID, Nombre, MailLogin, MailPassword, Id_Rol, IF(Estado = 1, 'Activo', 'Inactivo') AS Estado FROM Usuario " +
+                "WHERE @Id_Rol = 0 OR Id_Rol = @Id_Rol ORDER BY Nombre", new { Id_Rol });
+        }
+
+        public static int Insertar(Entities.Sistema.Usuario oUsuario)
+        {
+            return SqlHelper.Insertar(
+                "INSERT INTO Usuario (Nombre, MailLogin, MailPassword, Id_Rol, Estado) VALUES (@Nombre, @MailLogin, @MailPassword, @Id_Rol, @Estado)",
+                oUsuario);
+        }
+
+        public static int Modificar(Entities.Sistema.Usuario oUsuario)
+        {
+            return SqlHelper.Ejecutar(
+                "UPDATE Usuario SET Nombre = @Nombre, MailLogin = @MailLogin, MailPassword = @MailPassword, Id_Rol = @Id_Rol, Estado = @Estado WHERE ID = @ID",
+                oUsuario);
+        }
+    }
+}

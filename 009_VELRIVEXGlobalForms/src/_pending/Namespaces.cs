@@ -1,0 +1,3 @@
+namespace VELRIVEX.GlobalForms.Commun { class _Pendiente { } }
+namespace VELRIVEX.GlobalForms.Clases { class _Pendiente { } }
+namespace VELRIVEX.Servidores { class _Pendiente { } }

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace VELRIVEX.Ambrosia.Tests
+{
+    /// <summary>
+    /// One UI thread for every test that opens a screen (Mono's WinForms wants a single UI thread).
+    /// A timer on it answers the windows a job opens: message boxes are recorded and closed, and
+    /// each other new window is handed to the handler queued for it with <see cref="AlAbrir"/>.
+    /// </summary>
+    static class Ui
+    {
+        private static readonly System.Windows.Forms.Control marshal;
+        private static readonly Queue<Action<Form>> handlers = new Queue<Action<Form>>();
+        private static readonly HashSet<Form> seen = new HashSet<Form>();
+
+        /// <summary>The texts of the message boxes shown so far.</summary>
+        public static readonly List<string> Mensajes = new List<string>();
+
+        /// <summary>The answer given to the next message boxes (Yes/OK or No).</summary>
+        public static bool Aceptar = true;
+
+        static Ui()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            System.Windows.Forms.Control created = null;
+            Thread thread = new Thread(() =>
+            {
+                created = new System.Windows.Forms.Control();
+                created.CreateControl();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => Atender();
+                timer.Start();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            marshal = created;
+        }
+
+        public static void Run(Action action)
+        {
+            marshal.Invoke(action);
+        }
+
+        public static T Run<T>(Func<T> func)
+        {
+            return (T)marshal.Invoke(func);
+        }
+
+        /// <summary>Queues what to do with the next window that opens (other than a message box).</summary>
+        public static void AlAbrir(Action<Form> handler)
+        {
+            lock (handlers) handlers.Enqueue(handler);
+        }
+
+        public static void Limpiar()
+        {
+            lock (handlers) handlers.Clear();
+            lock (Mensajes) Mensajes.Clear();
+            Aceptar = true;
+        }
+
+        private static void Atender()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Visible || seen.Contains(form)) continue;
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    lock (Mensajes) Mensajes.Add((string)text.GetValue(form));
+                    seen.Add(form);
+                    Responder(form);
+                    continue;
+                }
+                if (!form.Modal && form.Owner == null) continue;
+                Action<Form> handler = null;
+                lock (handlers) if (handlers.Count > 0) handler = handlers.Dequeue();
+                if (handler == null) continue;
+                seen.Add(form);
+                handler(form);
+            }
+        }
+
+        private static void Responder(Form box)
+        {
+            DialogResult wanted = Aceptar ? DialogResult.Yes : DialogResult.No;
+            Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == wanted)
+                ?? box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == (Aceptar ? DialogResult.OK : DialogResult.Cancel))
+                ?? box.Controls.OfType<Button>().FirstOrDefault();
+            if (button != null) button.PerformClick(); else box.Close();
+        }
+    }
+}
