@@ -20,7 +20,7 @@ namespace VELRIVEX.Ambrosia.Tests
         public BusinessTests()
         {
             SqlHelper.Server = "127.0.0.1";
-            SqlHelper.Database = "Ambrosia";
+            SqlHelper.Database = TestDb.Nombre;
             SqlHelper.UserDatabase = "ambrosia";
             SqlHelper.PasswordDatabase = "ambrosia";
         }

@@ -1,0 +1,6 @@
+using System;
+using VELRIVEX.Control;
+namespace VELRIVEX.GlobalForms
+{
+    public class TipoCambio_II : FormEditBase { }
+}
