@@ -60,6 +60,24 @@ namespace VELRIVEX.Ambrosia.Tests
             lock (handlers) handlers.Enqueue(handler);
         }
 
+        /// <summary>A control of a screen by its field name (designer fields are private).</summary>
+        public static T Campo<T>(object screen, string name)
+        {
+            for (Type type = screen.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(screen);
+            }
+            throw new MissingFieldException(screen.GetType().Name, name);
+        }
+
+        /// <summary>Clicks a button of a screen, by its field name, as the mouse would (also one that takes no focus).</summary>
+        public static void Click(object screen, string name)
+        {
+            Button button = Campo<Button>(screen, name);
+            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
         public static void Limpiar()
         {
             lock (handlers) handlers.Clear();
