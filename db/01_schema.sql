@@ -320,7 +320,12 @@ CREATE TABLE Configuracion_Ventas (
   Config_Pie_1 VARCHAR(100) NOT NULL DEFAULT '',
   Config_Pie_2 VARCHAR(100) NOT NULL DEFAULT '',
   Config_MontoBoleta DECIMAL(12,2) NOT NULL DEFAULT 0,
-  Config_CobrarEfec INT NOT NULL DEFAULT 0
+  Config_CobrarEfec INT NOT NULL DEFAULT 0,
+  -- Electronic invoice sending (Globales.gPSEId: 1 when the cashier ticks it, 2 always); the
+  -- certificate (.pfx in base64) and its password are stored by scripts/db.sh, not shipped.
+  Config_PSE INT NOT NULL DEFAULT 1,
+  Config_Certificado TEXT,
+  Config_ClaveCertificado VARCHAR(100) NOT NULL DEFAULT ''
 );
 
 -- Buttons of the screens (per form) and of the cashier's options (per terminal)
@@ -596,7 +601,9 @@ CREATE TABLE Sunat_XML (
   Id_Facturacion INT NOT NULL PRIMARY KEY,
   Sun_XMLFirmado LONGTEXT,
   Sun_Resumen_Firma VARCHAR(100),
-  Sun_Valor_Firma VARCHAR(1000)
+  Sun_Valor_Firma VARCHAR(1000),
+  Sun_CodigoRespuesta VARCHAR(10),
+  Sun_MensajeRespuesta VARCHAR(500)
 );
 
 -- Cash movements (Id_TipoMovimiento 1 deposito, 2 retiro) and cash counts
@@ -618,6 +625,7 @@ CREATE TABLE Arqueo (
   Id_Terminal INT NOT NULL,
   Id_Turno INT NOT NULL,
   Arq_Fecha DATE NOT NULL,
+  Id_Empleado INT NOT NULL DEFAULT 0,
   Arq_Descripcion VARCHAR(50) NOT NULL,
   Arq_Denominacion DECIMAL(10,2) NOT NULL,
   Arq_Cantidad INT NOT NULL,

@@ -187,3 +187,32 @@ INSERT INTO Comandas (ID, Id_Pedido, Com_Fecha, Com_Hora, Com_Correlativo, Id_Em
 INSERT INTO Detalle_Orden_Pedido (Id_OrdenPedido, Id_Articulo, Id_Comanda, Det_Item, Det_Cantidad, Det_Precio, Det_Precio_Original, Det_Comentario, Det_Estado, Id_Impuesto) VALUES
   (1, 1, 1, 1, 2, 25.00, 25.00, 'TRES CUARTOS|', 55, 1),
   (1, 3, 1, 2, 2, 5.00, 5.00, '', 55, 1);
+
+-- Buttons of the main windows (Bot_Form = the window's form name; Pendientes_Tipo_1 per module).
+INSERT INTO Botones (ID, Bot_Form, Name, Descripcion) VALUES
+  (101, 'MainMenu', 'btn_mesas', 'MESAS'),
+  (102, 'MainMenu', 'btn_producto', 'PRODUCTO'),
+  (103, 'MainMenu', 'btn_utilidades', 'CANTIDAD / PRECIO'),
+  (104, 'MainMenu', 'btn_comentario', 'COMENTARIO COCINA'),
+  (105, 'MainMenu', 'btn_descuento', 'DESCUENTO'),
+  (106, 'MainMenu', 'btn_guardar', 'GUARDAR'),
+  (107, 'MainMenu', 'btn_precuenta', 'PRE-CUENTA'),
+  (108, 'MainMenu', 'btn_delivery', 'ORDEN DELIVERY'),
+  (109, 'MainMenu', 'btn_salir', 'SALIR'),
+  (110, 'MainMenu', 'btn_cobrar', 'COBRAR'),
+  (111, 'MainMenu', 'btn_opciones', 'OPCIONES'),
+  (112, 'MainMenu', 'btn_cocina', 'COCINA'),
+  (113, 'MainMenu', 'btn_usuario', 'USUARIO'),
+  (114, 'MainMenu', 'btn_nuevo', 'NUEVO PEDIDO'),
+  (121, 'Pendientes_Tipo_1_Pendientes', 'btn_nuevo', 'NUEVO PEDIDO'),
+  (122, 'Pendientes_Tipo_1_Pendientes', 'btn_editar', 'EDITAR PEDIDO'),
+  (123, 'Pendientes_Tipo_1_Pendientes', 'btn_precuenta', 'PRE-CUENTA'),
+  (124, 'Pendientes_Tipo_1_Pendientes', 'btn_cocina', 'COCINA'),
+  (125, 'Pendientes_Tipo_1_Pendientes', 'btn_actualizar', 'ACTUALIZAR'),
+  (126, 'Pendientes_Tipo_1_Pendientes', 'btn_salir', 'SALIR'),
+  (131, 'Pendientes_Tipo_1_Caja', 'btn_cobrar', 'COBRAR'),
+  (132, 'Pendientes_Tipo_1_Caja', 'btn_precuenta', 'PRE-CUENTA'),
+  (133, 'Pendientes_Tipo_1_Caja', 'btn_opciones', 'OPCIONES'),
+  (134, 'Pendientes_Tipo_1_Caja', 'btn_usuario', 'USUARIO'),
+  (135, 'Pendientes_Tipo_1_Caja', 'btn_actualizar', 'ACTUALIZAR'),
+  (136, 'Pendientes_Tipo_1_Caja', 'btn_salir', 'SALIR');

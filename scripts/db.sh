@@ -19,4 +19,10 @@ GRANT ALL ON \`$db\`.* TO 'ambrosia'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL
 for f in db/*.sql; do mariadb -uroot "$db" < "$f"; done
+# The company's digital certificate is not shipped: a self-signed test one (made with openssl)
+# signs the electronic invoices, stored with its password in the sales configuration.
+tmp=$(mktemp -d)
+cert=$(sh stubs/Kerberos/make-cert.sh ambrosia "$tmp/certificado.pfx" "$(mariadb -uroot -N "$db" -e 'SELECT Emp_Ruc FROM Empresa ORDER BY ID LIMIT 1')")
+rm -rf "$tmp"
+mariadb -uroot "$db" -e "UPDATE Configuracion_Ventas SET Config_Certificado = '$cert', Config_ClaveCertificado = 'ambrosia'"
 echo "db $db loaded"

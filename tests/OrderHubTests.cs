@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Microsoft.AspNet.SignalR.Client;
 using VELRIVEX.Ambrosia.V1._5;
 using VELRIVEX.Ambrosia.V1._5.SingalR;
+using VELRIVEX.Ambrosia.V1._5.WF;
 using VELRIVEX.Stubs;
 using VELRIVEX.Utils;
 using Xunit;
@@ -41,6 +42,36 @@ namespace VELRIVEX.Ambrosia.Tests
                 Assert.Equal(new object[] { "CAJA-01", 5 }, received[0].Arguments);
                 Assert.Equal(new object[] { "CAJA-01", 25 }, received[1].Arguments);
                 Assert.Equal("CAJA-01:5", heard.Task.Result);
+            }
+        }
+
+        [Fact]
+        public void Cobrar_in_a_cloud_install_sends_SendOrder_after_a_sale()
+        {
+            Caja.Cargar();
+            string prefix = "http://127.0.0.1:" + TestPorts.Next() + "/";
+            using (OrderHubServer hub = new OrderHubServer(prefix))
+            {
+                hub.Start();
+                AppSite.Instance.SetNodeValue("DataType", "Cloud");
+                AppSite.Instance.SetNodeValue("HubUrl", prefix + "signalr");
+                try
+                {
+                    int pedido = Caja.Pedido();
+                    Cobrar cobrar = Caja.Abrir(pedido);
+                    Caja.Pagar(cobrar, 1, "60.00");
+                    Caja.Cobrar(cobrar);
+
+                    Caja.Esperar(() => Ui.Run(() => cobrar.IsDisposed));
+                    Assert.Equal(new[] { Caja.Confirmar }, Ui.Mensajes);
+                    Assert.Single(Caja.Ventas(pedido));
+                    Assert.Equal(new object[] { "20100000001", 0 }, hub.Invocations.Single(i => i.Method == "SendOrder").Arguments);
+                }
+                finally
+                {
+                    AppSite.Instance.SetNodeValue("DataType", "Local");
+                    Caja.Cerrar();
+                }
             }
         }
 

@@ -36,7 +36,9 @@ namespace VELRIVEX.Ambrosia.Tests
                 timer.Tick += (s, e) => Atender();
                 timer.Start();
                 ready.Set();
-                Application.Run();
+                // On Mono a nested Application.Run (Load_Menu's main window) ends this loop too when
+                // its window closes: the loop starts again.
+                while (true) Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

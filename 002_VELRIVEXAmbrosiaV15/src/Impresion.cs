@@ -51,7 +51,7 @@ namespace VELRIVEX.Ambrosia.V1._5
                         Imp.TextoIzquierda(string.Format("Mesero    : {0}", oOrden.ApellidosNombres));
                         Imp.TextoIzquierda(string.Format("Cliente   : {0}", oOrden.Ane_NroDocumento));
                         Imp.TextoIzquierda("Descuento : ");
-                        Imp.TextoIzquierda(string.Format("T/Cambio  : {0}", oOrden.Orpe_NroCorrelativo));
+                        Imp.TextoIzquierda(string.Format("T/Cambio  : {0}", Program.Tipo_Cambio_Venta));
                         Imp.TextoIzquierda(string.Format("Piso      : {0}", oOrden.sNroPiso));
                         Imp.TextoIzquierda(string.Format("Mesa(s)   : {0}", oOrden.sNroMesas));
                         Imp.lineasGuio();

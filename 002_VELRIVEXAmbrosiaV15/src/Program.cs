@@ -722,6 +722,15 @@ namespace VELRIVEX.Ambrosia.V1._5
                 Globales.gCobrar_Efectivo = Globales.ToNullInt32(dt.Rows[0]["Config_CobrarEfec"]);
                 Globales.gDetraccion = (decimal)4;
                 Globales.gISC = 0;
+
+                //Emisor electronico
+                Globales.gPSEId = Globales.ToNullInt32(dt.Rows[0]["Config_PSE"]);
+                Globales.gCertificado = Convert.ToString(dt.Rows[0]["Config_Certificado"]);
+                Globales.gCalveCertificado = Convert.ToString(dt.Rows[0]["Config_ClaveCertificado"]);
+                Entities.Entidad oEmpresa = Business.Entidad.Consultar(Globales.gEmpresaId);
+                Globales.gRucEmpresa = oEmpresa.Ruc;
+                Globales.gNombreEmpresa = oEmpresa.NombreLargo;
+                Globales.gNombreComercial = oEmpresa.NombreCorto;
             }
             dt.Dispose();
         }

@@ -26,6 +26,8 @@ namespace VELRIVEX.Entities.Sistema
         public string MailLogin { get; set; }
         public string MailPassword { get; set; }
         public int Id_Rol { get; set; }
+        /// <summary>Empleado del usuario (Usuario.Id_Personal).</summary>
+        public int Id_Personal { get; set; }
         /// <summary>Se lee "Activo"/"Inactivo" y se graba "1"/"2".</summary>
         public string Estado { get; set; }
     }

@@ -211,6 +211,9 @@ namespace VELRIVEX.Entities.Ventas
         public string Sun_XMLFirmado { get; set; }
         public string Sun_Resumen_Firma { get; set; }
         public string Sun_Valor_Firma { get; set; }
+        /// <summary>Respuesta de SUNAT al envío: código ("0" aceptado) y descripción.</summary>
+        public string Sun_CodigoRespuesta { get; set; }
+        public string Sun_MensajeRespuesta { get; set; }
     }
 
     public class Serie_Documento

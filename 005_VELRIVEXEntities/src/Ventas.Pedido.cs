@@ -49,6 +49,11 @@ namespace VELRIVEX.Entities.Ventas
     /// </summary>
     public class Detalle_Orden_Pedido
     {
+        /// <summary>0 en una línea aún no grabada.</summary>
+        public int ID { get; set; }
+        public int Id_Articulo { get; set; }
+        /// <summary>Comentarios de cocina separados por '|'.</summary>
+        public string Det_Comentario { get; set; } = string.Empty;
         public string Det_DesArticulo { get; set; }
         public double Det_Cantidad { get; set; }
         public double Det_Precio { get; set; }

@@ -28,6 +28,22 @@ namespace VELRIVEX.Business
                 new { Id_Empresa, Codigo });
         }
 
+        /// <summary>
+        /// Anexos de clientes activos de la empresa cuyo nombre, documento o código contiene el filtro;
+        /// un filtro vacío los trae todos.
+        /// </summary>
+        public static List<Entities.Ventas.Anexos> Buscar(int Id_Empresa, string Filtro)
+        {
+            return SqlHelper.Lista<Entities.Ventas.Anexos>(
+                "SELECT a.ID, a.Ane_Descripcion, a.Ane_Documento, a.Ane_Direccion, a.Ane_Email, td.Cod_Sunat AS TipoDocSunat, " +
+                "c.ID AS `Id_Cliente.ID`, c.Id_TipoDocumento AS `Id_Cliente.Id_TipoDocumento`, c.Cli_AgenteRetencion AS `Id_Cliente.Cli_AgenteRetencion`, " +
+                "u.Departamento AS `Id_Ubigeo.Departamento`, u.Provincia AS `Id_Ubigeo.Provincia`, u.Distrito AS `Id_Ubigeo.Distrito`, " +
+                "u.DistritoID AS `Id_Ubigeo.Concatenado` FROM Anexos a JOIN Clientes c ON c.ID = a.Id_Cliente " +
+                "LEFT JOIN Tipo_Documento td ON td.ID = c.Id_TipoDocumento LEFT JOIN Ubigeo u ON u.ID = a.Id_Ubigeo " +
+                "WHERE c.Id_Empresa = @Id_Empresa AND c.Cli_Estado = 1 AND CONCAT_WS(' ', a.Ane_Descripcion, a.Ane_Documento, a.Ane_Codigo) LIKE CONCAT('%', @Filtro, '%') " +
+                "ORDER BY a.Ane_Descripcion", new { Id_Empresa, Filtro = (Filtro ?? string.Empty).Trim() });
+        }
+
         /// <summary>Graba el anexo y devuelve su ID; sin documento toma el de su cliente.</summary>
         public static int Insertar(Entities.Ventas.Anexos oAnexo)
         {

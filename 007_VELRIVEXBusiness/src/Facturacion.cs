@@ -125,6 +125,25 @@ namespace VELRIVEX.Business
             return SqlHelper.Lista<Entities.Ventas.Facturacion>(Seleccion + Origen + "WHERE f.ID = @ID", new { ID });
         }
 
+        /// <summary>Líneas de la venta; Det_Precio con impuesto y Det_Descuento unitario sin impuesto.</summary>
+        public static List<Detalle_Facturacion> Consultar_Detalle(int Id_Facturacion)
+        {
+            return SqlHelper.Lista<Detalle_Facturacion>(
+                "SELECT d.ID, d.Id_Facturacion, d.Id_Articulo, d.Id_Det_Pedido, d.Det_Item, d.Det_Codigo, d.Det_DesArticulo, d.Det_Cantidad, " +
+                "d.Det_Precio, d.Det_Descuento, d.Id_Impuesto, d.Det_PorcImpuesto, d.Det_PorcImpuesto > 0 AS Det_Impuesto, d.Det_IcbPer, " +
+                "i.Imp_Codigo AS Codigo_Impuesto, i.Imp_CodSunat, i.Imp_Nombre FROM Detalle_Facturacion d JOIN Impuesto i ON i.ID = d.Id_Impuesto " +
+                "WHERE d.Id_Facturacion = @Id_Facturacion ORDER BY d.Det_Item, d.ID",
+                new { Id_Facturacion });
+        }
+
+        public static List<Forma_Pago> Consultar_Forma_Pago(int Id_Facturacion)
+        {
+            return SqlHelper.Lista<Forma_Pago>(
+                "SELECT Id_Condicion, Id_Tarjetas, Id_Moneda, Name_Pago, Name_Moneda, FP_Monto, FP_Vuelto FROM Forma_Pago " +
+                "WHERE Id_Facturacion = @Id_Facturacion ORDER BY ID",
+                new { Id_Facturacion });
+        }
+
         /// <summary>
         /// Documentos emitidos en la terminal en la fecha ("dd/MM/yyyy") por el cajero (0 todos). Para
         /// la grilla del duplicado, Vent_NroGuias trae el nombre de la moneda y Vent_Periodo el estado.
@@ -137,6 +156,12 @@ namespace VELRIVEX.Business
                 "WHERE f.Id_Terminal = @Id_Terminal AND (@Id_Cajero = 0 OR f.Id_Empleado = @Id_Cajero) " +
                 "AND f.Vent_FechaDoc = STR_TO_DATE(@Fecha, '%d/%m/%Y') ORDER BY f.ID",
                 new { Id_Terminal, Id_Cajero, Fecha });
+        }
+
+        /// <summary>Anula el documento (estado 51). Devuelve 0 si no existe o ya estaba anulado.</summary>
+        public static int Anular(int ID)
+        {
+            return SqlHelper.Ejecutar("UPDATE Facturacion SET Id_Estado = 51 WHERE ID = @ID AND Id_Estado <> 51", new { ID });
         }
     }
 }

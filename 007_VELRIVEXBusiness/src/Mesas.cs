@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using VELRIVEX.Entities.Ventas;
 using VELRIVEX.Utils;
 
@@ -18,6 +19,21 @@ namespace VELRIVEX.Business
                 "JOIN Terminales t ON t.Id_Sede = p.Id_Sede WHERE m.Id_Piso = @Id_Piso AND t.ID = @Id_Terminal AND m.Mes_Estado = 1 " +
                 "AND (@Id_Mesa = 0 OR m.ID = @Id_Mesa) ORDER BY m.ID",
                 new { Id_Piso, Id_Terminal, Id_Mesa });
+        }
+
+        /// <summary>Mesas que ocupa el pedido.</summary>
+        public static List<Mesas_Atencion> Consultar_Mesas_Pedido(int Id_Pedido)
+        {
+            return SqlHelper.Lista<Mesas_Atencion>(
+                "SELECT m.ID, m.Mes_NroMesa, om.Id_OrdenPedido FROM Orden_Pedido_Mesa om JOIN Mesas m ON m.ID = om.Id_Mesa " +
+                "WHERE om.Id_OrdenPedido = @Id_Pedido ORDER BY m.ID",
+                new { Id_Pedido });
+        }
+
+        /// <summary>Pisos de la sede (ID, Pis_Descripcion).</summary>
+        public static DataTable Consultar_Pisos(int Id_Sede)
+        {
+            return SqlHelper.Consultar("SELECT ID, Pis_Descripcion FROM Piso WHERE Id_Sede = @Id_Sede ORDER BY ID", new { Id_Sede });
         }
     }
 }

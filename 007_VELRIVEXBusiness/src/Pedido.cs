@@ -32,6 +32,91 @@ namespace VELRIVEX.Business
                 new { ID });
         }
 
+        /// <summary>Pedidos abiertos (pendientes o atendidos) de la terminal, con sus mesas y su mozo.</summary>
+        public static List<Orden_Pedido> Consultar_Pendientes(int Id_Terminal)
+        {
+            return SqlHelper.Lista<Orden_Pedido>(
+                "SELECT o.ID, o.Id_Estado, o.Id_Empleado, o.Id_Cliente, o.Orpe_NroCorrelativo, o.Orpe_Observaciones, " +
+                "CONCAT_WS(' ', e.Paterno, e.Materno, e.Nombre) AS ApellidosNombres, " + Mesas_Del_Pedido + " AS sNroMesas " +
+                "FROM Orden_Pedido o LEFT JOIN Empleado e ON e.ID = o.Id_Empleado WHERE o.Id_Terminal = @Id_Terminal AND o.Id_Estado IN (55, 56) ORDER BY o.ID",
+                new { Id_Terminal });
+        }
+
+        /// <summary>Líneas del pedido, para editarlo.</summary>
+        public static List<Detalle_Orden_Pedido> Consultar_Detalle(int Id_Pedido)
+        {
+            return SqlHelper.Lista<Detalle_Orden_Pedido>(
+                "SELECT d.ID, d.Id_Articulo, a.Art_Descripcion AS Det_DesArticulo, d.Det_Cantidad, d.Det_Precio, d.Det_Precio_Original, " +
+                "d.Det_PorDescuento, d.Det_ImpDescuento, d.Det_Comentario, d.Det_Invitado, i.Imp_Codigo AS Cod_Impuesto FROM Detalle_Orden_Pedido d " +
+                "JOIN Articulo a ON a.ID = d.Id_Articulo JOIN Impuesto i ON i.ID = d.Id_Impuesto " +
+                "WHERE d.Id_OrdenPedido = @Id_Pedido AND d.Det_Eliminado = 0 ORDER BY d.Det_Item, d.ID",
+                new { Id_Pedido });
+        }
+
+        /// <summary>
+        /// Graba en una transacción el pedido (nuevo cuando su ID es 0, en la terminal y turno dados)
+        /// con sus mesas y sus líneas: las grabadas se actualizan y las nuevas van a la cocina en una
+        /// comanda nueva (Id_Comanda, 0 si no hay líneas nuevas). Devuelve el ID del pedido.
+        /// </summary>
+        public static int Guardar(Orden_Pedido oPedido, int Id_Terminal, int Id_Turno, List<Mesas_Atencion> lMesas,
+            List<Detalle_Orden_Pedido> lDetalle, out int Id_Comanda)
+        {
+            int comanda = 0;
+            int id = SqlHelper.Transaccion(tr =>
+            {
+                int Id_Pedido = oPedido.ID;
+                if (Id_Pedido == 0)
+                {
+                    Id_Pedido = SqlHelper.Insertar(tr,
+                        "INSERT INTO Orden_Pedido (Id_Sede, Id_Terminal, Id_Turno, Orpe_NroCorrelativo, Orpe_Fecha, Id_Empleado, Id_Cliente, Id_Estado, " +
+                        "Orpe_Observaciones) SELECT t.Id_Sede, t.ID, @Id_Turno, IFNULL((SELECT MAX(o.Orpe_NroCorrelativo) FROM Orden_Pedido o " +
+                        "WHERE o.Id_Sede = t.Id_Sede), 0) + 1, NOW(), @Id_Empleado, @Id_Cliente, 55, IFNULL(@Orpe_Observaciones, '') FROM Terminales t WHERE t.ID = @Id_Terminal",
+                        new { Id_Terminal, Id_Turno }, oPedido);
+                }
+                else
+                {
+                    SqlHelper.Ejecutar(tr, "UPDATE Orden_Pedido SET Id_Empleado = @Id_Empleado, Orpe_Observaciones = IFNULL(@Orpe_Observaciones, '') WHERE ID = @ID", oPedido);
+                    SqlHelper.Ejecutar(tr, "DELETE FROM Orden_Pedido_Mesa WHERE Id_OrdenPedido = @Id_Pedido", new { Id_Pedido });
+                }
+                foreach (Mesas_Atencion mesa in lMesas)
+                {
+                    SqlHelper.Ejecutar(tr, "INSERT INTO Orden_Pedido_Mesa (Id_OrdenPedido, Id_Mesa) VALUES (@Id_Pedido, @ID)", new { Id_Pedido }, mesa);
+                }
+                for (int i = 0; i < lDetalle.Count; i++)
+                {
+                    Detalle_Orden_Pedido d = lDetalle[i];
+                    if (d.ID == 0 && comanda == 0)
+                    {
+                        comanda = SqlHelper.Insertar(tr,
+                            "INSERT INTO Comandas (Id_Pedido, Com_Fecha, Com_Hora, Com_Correlativo, Id_Empleado) SELECT @Id_Pedido, CURDATE(), CURTIME(), " +
+                            "IFNULL(MAX(c.Com_Correlativo), 0) + 1, @Id_Empleado FROM Comandas c",
+                            new { Id_Pedido }, oPedido);
+                    }
+                    string impuesto = "IFNULL((SELECT i.ID FROM Impuesto i WHERE i.Imp_Codigo = @Cod_Impuesto), ";
+                    if (d.ID == 0)
+                    {
+                        SqlHelper.Ejecutar(tr,
+                            "INSERT INTO Detalle_Orden_Pedido (Id_OrdenPedido, Id_Articulo, Id_Comanda, Det_Item, Det_Cantidad, Det_Precio, Det_Precio_Original, " +
+                            "Det_PorDescuento, Det_ImpDescuento, Det_Comentario, Det_Estado, Id_Impuesto, Det_Invitado) SELECT @Id_Pedido, a.ID, @Id_Comanda, " +
+                            "@Det_Item, @Det_Cantidad, @Det_Precio, @Det_Precio_Original, @Det_PorDescuento, @Det_ImpDescuento, @Det_Comentario, 55, " +
+                            impuesto + "a.Id_Impuesto), @Det_Invitado FROM Articulo a WHERE a.ID = @Id_Articulo",
+                            new { Id_Pedido, Id_Comanda = comanda, Det_Item = i + 1 }, d);
+                    }
+                    else
+                    {
+                        SqlHelper.Ejecutar(tr,
+                            "UPDATE Detalle_Orden_Pedido SET Det_Item = @Det_Item, Det_Cantidad = @Det_Cantidad, Det_Precio = @Det_Precio, " +
+                            "Det_PorDescuento = @Det_PorDescuento, Det_ImpDescuento = @Det_ImpDescuento, Det_Comentario = @Det_Comentario, " +
+                            "Det_Invitado = @Det_Invitado, Id_Impuesto = " + impuesto + "Id_Impuesto) WHERE ID = @ID AND Id_OrdenPedido = @Id_Pedido",
+                            new { Id_Pedido, Det_Item = i + 1 }, d);
+                    }
+                }
+                return Id_Pedido;
+            });
+            Id_Comanda = comanda;
+            return id;
+        }
+
         /// <summary>
         /// Líneas del pedido que faltan facturar, con la cantidad pendiente, listas para el
         /// comprobante. ID e Id_Det_Pedido son el ID de la línea del pedido.

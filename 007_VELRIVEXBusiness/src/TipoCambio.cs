@@ -17,5 +17,11 @@ namespace VELRIVEX.Business
             return SqlHelper.Lista<Entities.Logistica.TipoCambio>(
                 "SELECT Compra, Venta FROM TipoCambio WHERE Tc_Fecha = STR_TO_DATE(@Fecha, '%d/%m/%Y')", new { Fecha });
         }
+
+        public static int Insertar(string Fecha, decimal Compra, decimal Venta)
+        {
+            return SqlHelper.Insertar(
+                "INSERT INTO TipoCambio (Tc_Fecha, Compra, Venta) VALUES (STR_TO_DATE(@Fecha, '%d/%m/%Y'), @Compra, @Venta)", new { Fecha, Compra, Venta });
+        }
     }
 }

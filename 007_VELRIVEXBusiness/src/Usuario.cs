@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using VELRIVEX.Utils;
 
 namespace VELRIVEX.Business
@@ -11,6 +12,14 @@ namespace VELRIVEX.Business
             return SqlHelper.Lista<Entities.Sistema.Usuario>(
                 "SELECT ID, Nombre, MailLogin, MailPassword, Id_Rol, IF(Estado = 1, 'Activo', 'Inactivo') AS Estado FROM Usuario " +
                 "WHERE @Id_Rol = 0 OR Id_Rol = @Id_Rol ORDER BY Nombre", new { Id_Rol });
+        }
+
+        /// <summary>Usuario activo con ese login y esa clave (la clave distingue mayúsculas); null si no hay.</summary>
+        public static Entities.Sistema.Usuario Validar_Login(string sLogin, string sPassword)
+        {
+            return SqlHelper.Lista<Entities.Sistema.Usuario>(
+                "SELECT ID, Nombre, MailLogin, Id_Rol, IFNULL(Id_Personal, 0) AS Id_Personal, 'Activo' AS Estado FROM Usuario " +
+                "WHERE MailLogin = @sLogin AND BINARY MailPassword = BINARY @sPassword AND Estado = 1", new { sLogin, sPassword }).FirstOrDefault();
         }
 
         public static int Insertar(Entities.Sistema.Usuario oUsuario)

@@ -75,6 +75,7 @@ namespace VELRIVEX.Ambrosia.V1._5.Administracion
             cbo_almacen.SelectedValue = XML_Parameter.Almacen;
             cbo_lista.SelectedValue = XML_Parameter.ListaPrecio;
             cbo_modulo.SelectedValue = XML_Parameter.TipoModulo;
+            cbo_terminal.SelectedValue = XML_Parameter.Terminal;
             // The printer type is restored before cbo_impresora is filled, because the branch
             // below decides whether that combo lists ports or installed printers.
             cbo_tipo__impresora.SelectedValue = XML_Parameter.Tipo_Impresora;

@@ -144,7 +144,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             VELRIVEX.Entities.Sistema.Botones oBtn = VELRIVEX.Business.Botones.Consultar_Button_By_Terminal(Program.Terminales.ID, Globales.sLanguage).
                 Find(delegate(VELRIVEX.Entities.Sistema.Botones p)
                 {
-                    return p.ID == Globales.ToNullInt32(oButtonX.Tag);
+                    return p.Tag == Globales.ToNullInt32(oButtonX.Tag);
 
                 });
             // A button whose password is empty or all spaces runs without a prompt. Otherwise the
@@ -189,7 +189,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     VELRIVEX.Entities.Sistema.Botones btn = VELRIVEX.Business.Botones.Consultar_Button_By_Terminal(Program.Terminales.ID, Globales.sLanguage).
                         Find(delegate(VELRIVEX.Entities.Sistema.Botones x)
                         {
-                            return x.ID == Globales.ToNullInt32(sIds[1]);
+                            return x.ID == Globales.ToNullInt32(sIds[2]);
                         });
 
                     if (btn != null)
@@ -217,7 +217,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             VELRIVEX.Entities.Sistema.Botones oBtn = VELRIVEX.Business.Botones.Consultar_Button_By_Terminal(Program.Terminales.ID, Globales.sLanguage).
                 Find(delegate(VELRIVEX.Entities.Sistema.Botones p)
                 {
-                    return p.ID == Globales.ToNullInt32(oButtonX.Tag);
+                    return p.Tag == Globales.ToNullInt32(oButtonX.Tag);
 
                 });
             // A button whose password is empty or all spaces runs without a prompt. Otherwise the

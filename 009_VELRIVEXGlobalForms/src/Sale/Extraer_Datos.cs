@@ -1,0 +1,77 @@
+using System;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using VELRIVEX.Control;
+using VELRIVEX.Entities;
+using VELRIVEX.Reniec;
+
+namespace VELRIVEX.GlobalForms.Sale
+{
+    /// <summary>
+    /// Consulta de un documento de identidad: al abrirse busca sNumeroDocumento (un DNI, por
+    /// BReniec.Extraer), deja el resultado en oContribuyente y se cierra. Si la consulta no se puede
+    /// hacer, oContribuyente trae success = false y el motivo en informacion_resultado.
+    /// </summary>
+    public class Extraer_Datos : FormEditBase
+    {
+        public int iTipoDocumento;
+        public string sNumeroDocumento;
+        public Contribuyente oContribuyente;
+
+        private Label lbl_mensaje;
+
+        public Extraer_Datos()
+        {
+            InitializeComponent();
+        }
+
+        private void Extraer_Datos_Shown(object sender, EventArgs e)
+        {
+            Consultar().ContinueWith(t =>
+            {
+                if (!IsDisposed)
+                {
+                    BeginInvoke((Action)(() =>
+                    {
+                        oContribuyente = t.Result;
+                        DialogResult = DialogResult.OK;
+                    }));
+                }
+            });
+        }
+
+        private async Task<Contribuyente> Consultar()
+        {
+            if (iTipoDocumento != 1)
+            {
+                return new Contribuyente { success = false, informacion_resultado = "La consulta no está disponible para este tipo de documento" };
+            }
+            try
+            {
+                return await BReniec.Extraer((sNumeroDocumento ?? string.Empty).Trim());
+            }
+            catch (Exception ex)
+            {
+                return new Contribuyente { success = false, informacion_resultado = "No se pudo consultar el documento: " + ex.Message };
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            lbl_mensaje = new Label();
+            SuspendLayout();
+            pnlTitle.BackColor = Color.FromArgb(43, 186, 104);
+            pnlTitle.Caption = "Consultando documento";
+            lbl_mensaje.Location = new Point(20, 65);
+            lbl_mensaje.Size = new Size(300, 30);
+            lbl_mensaje.Text = "Consultando, espere por favor...";
+            ClientSize = new Size(340, 110);
+            ControlBox = false;
+            Controls.Add(lbl_mensaje);
+            Name = "Extraer_Datos";
+            Shown += Extraer_Datos_Shown;
+            ResumeLayout(false);
+        }
+    }
+}
