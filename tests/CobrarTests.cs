@@ -122,21 +122,6 @@ namespace VELRIVEX.Ambrosia.Tests
             });
         }
 
-        /// <summary>
-        /// Atiende la siguiente ventana de tipo T. Ui también entrega los manejadores a las ventanas
-        /// con dueño que no son diálogos (la de espera de Cobrar); a esas se les deja pasar.
-        /// </summary>
-        public static void AlAbrir<T>(Action<T> accion) where T : Form
-        {
-            Action<Form> manejador = null;
-            manejador = f =>
-            {
-                if (f is T) f.BeginInvoke(accion, f);
-                else Ui.AlAbrir(manejador);
-            };
-            Ui.AlAbrir(manejador);
-        }
-
         /// <summary>Lanza un evento de un control como lo haría el usuario (OnKeyDown, OnCellClick …).</summary>
         public static void Disparar(object control, string metodo, EventArgs e)
         {
@@ -234,8 +219,9 @@ namespace VELRIVEX.Ambrosia.Tests
             Caja.Escribir(cobrar, "txt_nro_documento", dni);
             Caja.Escribir(cobrar, "txt_descripcion", "ANA PEREZ");
             Caja.Pagar(cobrar, 1, "60.00");
-            Caja.AlAbrir<Crear_Cliente>(cliente =>
+            Ui.AlAbrir(f =>
             {
+                Crear_Cliente cliente = (Crear_Cliente)f;
                 cliente.txtNombre.Text = "ANA PEREZ";
                 cliente.txtDireccion.Text = "JR. UNION 100";
                 foreach (var combo in new[] { Tuple.Create("cbo_departamento", "15"), Tuple.Create("cbo_ciudad", "1501"), Tuple.Create("cbo_distrito", "150101") })
@@ -262,13 +248,13 @@ namespace VELRIVEX.Ambrosia.Tests
         {
             int pedido = Caja.Pedido();
             Cobrar cobrar = Caja.Abrir(pedido);
-            Caja.AlAbrir<Consultar_Documentos>(f =>
+            Ui.AlAbrir(f =>
             {
                 DataGridView grilla = Ui.Campo<DataGridView>(f, "dgv_articulos");
                 Caja.Disparar(grilla, "OnCellClick", new DataGridViewCellEventArgs(grilla.Columns["col_seleccion"].Index, 0));
                 Ui.Click(f, "btn_aceptar");
             });
-            Caja.AlAbrir<Consultar_Documentos>(f => Ui.Click(f, "btn_aceptar"));
+            Ui.AlAbrir(f => Ui.Click(f, "btn_aceptar"));
             Ui.Run(() => Ui.Click(cobrar, "btn_dividir"));
             Assert.Equal("50.00", Ui.Run(() => cobrar.lbl_total.Text));
             Caja.Pagar(cobrar, 1, "50.00");

@@ -70,9 +70,9 @@ namespace VELRIVEX.Ambrosia.Tests
                     Assert.DoesNotContain("INCA KOLA", Ficha(kd, dos).Text);
                 });
 
-                Ui.AlAbrir(f => f.BeginInvoke((Action)(() =>
+                Ui.AlAbrir(f =>
                     Ui.Campo<FlowLayoutPanel>(f, "flowLayoutPanelItemList").Controls.OfType<Button>()
-                        .Single(b => Convert.ToInt32(b.Tag) == lomo).PerformClick())));
+                        .Single(b => Convert.ToInt32(b.Tag) == lomo).PerformClick());
                 Ui.Run(() => Ficha(kd, uno).PerformClick());
 
                 Assert.Equal(new[] { "¿Está seguro que desea atender este pedido?" }, Ui.Mensajes);

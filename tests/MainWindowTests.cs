@@ -51,6 +51,7 @@ namespace VELRIVEX.Ambrosia.Tests
         public void Dispose()
         {
             Ui.Limpiar();
+            MainMenu.MainFrom = null;
             Directory.Delete(impresoras, true);
         }
 
@@ -126,7 +127,7 @@ namespace VELRIVEX.Ambrosia.Tests
             {
                 Elegir_Pedido(p, id);
                 bool grabado = false;
-                Ui.AlAbrir(f => Despues(f, () =>
+                Ui.AlAbrir(f =>
                 {
                     MainMenu m = (MainMenu)f;
                     Agregar(m, "CEVICHE");
@@ -134,7 +135,7 @@ namespace VELRIVEX.Ambrosia.Tests
                     Cambiar_Cantidad(m, "2");
                     Guardar(m);
                     grabado = m.DialogResult == DialogResult.OK;
-                }));
+                });
                 Ui.Run(() => Ui.Click(p, "btn_editar"));
 
                 Assert.True(grabado);
@@ -163,13 +164,13 @@ namespace VELRIVEX.Ambrosia.Tests
             try
             {
                 List<Mesas_Atencion> elegidas = null;
-                Ui.AlAbrir(f => Mostrada(f, () =>
+                Ui.AlAbrir(f =>
                 {
                     Pulsar(Mesa(f, mesa));
                     elegidas = ((Mesas)f).lSelectedMesas.ToList();
                     Ui.Click(f, "btn_guardar");
                     Ui.Click(f, "btn_cancelar");
-                }));
+                });
                 Ui.Run(() => Ui.Click(m, "btn_mesas"));
 
                 Assert.Empty(elegidas);
@@ -287,11 +288,11 @@ namespace VELRIVEX.Ambrosia.Tests
 
         private static void Elegir_Mesas(MainMenu m, params string[] mesas)
         {
-            Ui.AlAbrir(f => Mostrada(f, () =>
+            Ui.AlAbrir(f =>
             {
                 foreach (string mesa in mesas) Pulsar(Mesa(f, mesa));
                 Ui.Click(f, "btn_guardar");
-            }));
+            });
             Ui.Click(m, "btn_mesas");
         }
 
@@ -323,7 +324,7 @@ namespace VELRIVEX.Ambrosia.Tests
 
         private static void Cambiar_Cantidad(MainMenu m, string cantidad)
         {
-            Ui.AlAbrir(f => Despues(f, () => Ui.Click(f, "btn_cantidad")));
+            Ui.AlAbrir(f => Ui.Click(f, "btn_cantidad"));
             Ui.AlAbrir(f =>
             {
                 Ui.Campo<System.Windows.Forms.Control>(f, "txt_result").Text = cantidad;
@@ -341,31 +342,6 @@ namespace VELRIVEX.Ambrosia.Tests
                 Ui.Click(f, "btn_guardar");
             });
             Ui.Click(m, "btn_guardar");
-        }
-
-        /// <summary>
-        /// Lo que abre otra ventana modal corre después del manejador de Ui (el temporizador no
-        /// atiende las ventanas que se abren dentro de su propio manejador).
-        /// </summary>
-        private static void Despues(Form f, Action accion)
-        {
-            f.BeginInvoke(accion);
-        }
-
-        /// <summary>
-        /// Como Despues, una vez terminada la carga de la ventana: Mesas llama a DoEvents en su Load,
-        /// así que Ui puede entregarla antes de que termine de abrirse.
-        /// </summary>
-        private static void Mostrada(Form f, Action accion)
-        {
-            if ((bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))
-            {
-                Despues(f, accion);
-            }
-            else
-            {
-                f.Shown += (s, e) => Despues(f, accion);
-            }
         }
     }
 }

@@ -72,15 +72,6 @@ namespace VELRIVEX.Ambrosia.Tests
             Pulsar(Ui.Campo<System.Windows.Forms.Control>(pantalla, nombre));
         }
 
-        /// <summary>
-        /// Sigue en el ciclo de la ventana una vez vuelto el manejador, para que los mensajes que
-        /// abren los pasos se respondan (el temporizador de Ui no vuelve a entrar mientras maneja).
-        /// </summary>
-        private static void Despues(Form f, Action pasos)
-        {
-            f.BeginInvoke(pasos);
-        }
-
         private string[] Impresos()
         {
             return Directory.GetFiles(impresora);
@@ -194,7 +185,7 @@ namespace VELRIVEX.Ambrosia.Tests
             string[] antes = Impresos();
             string total = null;
             Abrir(cajero);
-            Ui.AlAbrir(f => Despues(f, () =>
+            Ui.AlAbrir(f =>
             {
                 total = Ui.Campo<System.Windows.Forms.Control>(f, "lbl_total").Text;
                 GridControl grid = Ui.Campo<GridControl>(f, "grv_listado");
@@ -203,7 +194,7 @@ namespace VELRIVEX.Ambrosia.Tests
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(grid, new object[] { new DataGridViewCellEventArgs(fila.Cells["gridColumn12"].ColumnIndex, fila.Index) });
                 f.Close();
-            }));
+            });
 
             Ui.Run(() => Pulsar(Boton(Enum_Button_PtoVta.DuplicarDocumento)));
 
@@ -220,14 +211,14 @@ namespace VELRIVEX.Ambrosia.Tests
             Facturacion venta = Venta(Nuevo_Cajero(), 18.00);
             string estado = null;
             Abrir();
-            Ui.AlAbrir(f => Despues(f, () =>
+            Ui.AlAbrir(f =>
             {
                 DataGridView grid = Ui.Campo<DataGridView>(f, "dgv_documentos");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((Facturacion)r.Tag).ID == venta.ID).Cells[0];
                 Pulsar(f, "btn_anular");
                 estado = Convert.ToString(grid.Rows.Cast<DataGridViewRow>().Single(r => ((Facturacion)r.Tag).ID == venta.ID).Cells["col_estado"].Value);
                 f.Close();
-            }));
+            });
 
             Ui.Run(() => Pulsar(Boton(Enum_Button_PtoVta.Anular_Venta)));
 

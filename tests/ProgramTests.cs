@@ -118,7 +118,7 @@ namespace VELRIVEX.Ambrosia.Tests
             Globales.gUsuarioId = 0;
             Program.Id_Cajero = 0;
             bool abiertaTrasError = false;
-            Ui.AlAbrir(f => f.BeginInvoke((Action)(() =>
+            Ui.AlAbrir(f =>
             {
                 Ui.Campo<TextEdit>(f, "txt_usuario").Text = "ADMIN";
                 Ui.Campo<TextEdit>(f, "txt_password").Text = "ADMINS";
@@ -126,7 +126,7 @@ namespace VELRIVEX.Ambrosia.Tests
                 abiertaTrasError = f.Visible && f.DialogResult == DialogResult.None && Globales.gUsuarioId == 0;
                 Ui.Campo<TextEdit>(f, "txt_password").Text = "ADMIN";
                 Ui.Click(f, "btn_aceptar");
-            })));
+            });
 
             DialogResult resultado = Ui.Run(() =>
             {

@@ -10,7 +10,7 @@ namespace VELRIVEX.Ambrosia.Tests
     /// <summary>
     /// One UI thread for every test that opens a screen (Mono's WinForms wants a single UI thread).
     /// A timer on it answers the windows a job opens: message boxes are recorded and closed, and
-    /// each other new window is handed to the handler queued for it with <see cref="AlAbrir"/>.
+    /// each dialog a job opens is handed, once loaded, to the handler queued for it with <see cref="AlAbrir"/>.
     /// </summary>
     static class Ui
     {
@@ -56,7 +56,7 @@ namespace VELRIVEX.Ambrosia.Tests
             return (T)marshal.Invoke(func);
         }
 
-        /// <summary>Queues what to do with the next window that opens (other than a message box).</summary>
+        /// <summary>Queues what to do with the next dialog that opens (other than a message box).</summary>
         public static void AlAbrir(Action<Form> handler)
         {
             lock (handlers) handlers.Enqueue(handler);
@@ -100,13 +100,20 @@ namespace VELRIVEX.Ambrosia.Tests
                     Responder(form);
                     continue;
                 }
-                if (!form.Modal && form.Owner == null) continue;
+                if (!form.Modal || !Mostrada(form)) continue;
                 Action<Form> handler = null;
                 lock (handlers) if (handlers.Count > 0) handler = handlers.Dequeue();
                 if (handler == null) continue;
                 seen.Add(form);
-                handler(form);
+                // Run after this tick, so that the windows the handler opens are answered too.
+                form.BeginInvoke(handler, form);
             }
+        }
+
+        /// <summary>Whether a window has finished loading (a Load that calls DoEvents lets the timer in early).</summary>
+        private static bool Mostrada(Form form)
+        {
+            return (bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         private static void Responder(Form box)

@@ -149,7 +149,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     }
                     this.sObservaciones += string.Format("Cuota 001 - Pendiente de pago {0} || F. Vec: {1}",
                        (oFacturacion.Vent_Total - oFacturacion.Vent_MontoRetencion).ToString("N2"),
-                       DateTime.ParseExact(oFacturacion.Vent_Fecha, Globales.FormatDateTime, null).AddDays(oFacturacion.Vent_Dias).ToString(Globales.FormatDate));
+                       DateTime.Parse(oFacturacion.Vent_Fecha).AddDays(oFacturacion.Vent_Dias).ToString(Globales.FormatDate));
 
                     // The instalment amount and due date use the same formulas as the observation
                     // text above, so the printed note and the stored instalment agree.
@@ -157,7 +157,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     {
                         Cuo_NroCuota = 1,
                         Cuo_Monto = oFacturacion.Vent_Total - oFacturacion.Vent_MontoRetencion,
-                        Cuo_FechaVenc = DateTime.ParseExact(oFacturacion.Vent_Fecha, Globales.FormatDateTime, null).AddDays(oFacturacion.Vent_Dias).ToString(Globales.FormatDate)
+                        Cuo_FechaVenc = DateTime.Parse(oFacturacion.Vent_Fecha).AddDays(oFacturacion.Vent_Dias).ToString(Globales.FormatDate)
                     });
                 }
 
