@@ -219,9 +219,8 @@ namespace VELRIVEX.Ambrosia.Tests
             Caja.Escribir(cobrar, "txt_nro_documento", dni);
             Caja.Escribir(cobrar, "txt_descripcion", "ANA PEREZ");
             Caja.Pagar(cobrar, 1, "60.00");
-            Ui.AlAbrir(f =>
+            Ui.AlAbrir<Crear_Cliente>(cliente =>
             {
-                Crear_Cliente cliente = (Crear_Cliente)f;
                 cliente.txtNombre.Text = "ANA PEREZ";
                 cliente.txtDireccion.Text = "JR. UNION 100";
                 foreach (var combo in new[] { Tuple.Create("cbo_departamento", "15"), Tuple.Create("cbo_ciudad", "1501"), Tuple.Create("cbo_distrito", "150101") })
@@ -248,13 +247,13 @@ namespace VELRIVEX.Ambrosia.Tests
         {
             int pedido = Caja.Pedido();
             Cobrar cobrar = Caja.Abrir(pedido);
-            Ui.AlAbrir(f =>
+            Ui.AlAbrir<Consultar_Documentos>(f =>
             {
                 DataGridView grilla = Ui.Campo<DataGridView>(f, "dgv_articulos");
                 Caja.Disparar(grilla, "OnCellClick", new DataGridViewCellEventArgs(grilla.Columns["col_seleccion"].Index, 0));
                 Ui.Click(f, "btn_aceptar");
             });
-            Ui.AlAbrir(f => Ui.Click(f, "btn_aceptar"));
+            Ui.AlAbrir<Consultar_Documentos>(f => Ui.Click(f, "btn_aceptar"));
             Ui.Run(() => Ui.Click(cobrar, "btn_dividir"));
             Assert.Equal("50.00", Ui.Run(() => cobrar.lbl_total.Text));
             Caja.Pagar(cobrar, 1, "50.00");

@@ -52,6 +52,7 @@ namespace VELRIVEX.Ambrosia.Tests
         {
             Ui.Limpiar();
             MainMenu.MainFrom = null;
+            AppSite.Instance.load();
             Directory.Delete(impresoras, true);
         }
 

@@ -26,12 +26,13 @@ namespace VELRIVEX.Ambrosia.Tests
     /// </summary>
     public class OpcionesTests : IDisposable
     {
-        private readonly string impresora = Ticket.CarpetaImpresora("CAJA");
+        private readonly string impresora;
         private Opciones opciones;
 
         public OpcionesTests()
         {
             TestDb.Configurar();
+            impresora = Ticket.CarpetaImpresora("CAJA");
             Ui.Limpiar();
             Globales.Id_Subsidiary = 1;
             Program.CargarConfiguracion_Ventas();
@@ -42,6 +43,8 @@ namespace VELRIVEX.Ambrosia.Tests
             Program.Terminales = Business.Terminales.Consultar_By_ID(AppConfig.XML_Parameter.Terminal).First();
             Program.Documentos_Terminal = Business.Terminales.Consultar_Documentos(Program.Terminales.ID);
             Program.Verificar_Turnos_Terminal(Program.Terminales);
+            // The document chosen for the next sale, whose printer the slips use.
+            Program.Id_Documento_Venta = (int)Enum_Documentos_SUNAT.BOLETA;
             Program.Empleado = Business.Empleado.Consultar_Acceso_Terminal(new Entities.Empleado { ID = Program.Terminales.ID, Codigo = "1234" }).First();
             Directory.CreateDirectory(impresora);
         }

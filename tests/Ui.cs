@@ -15,7 +15,7 @@ namespace VELRIVEX.Ambrosia.Tests
     static class Ui
     {
         private static readonly System.Windows.Forms.Control marshal;
-        private static readonly Queue<Action<Form>> handlers = new Queue<Action<Form>>();
+        private static readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
         private static readonly HashSet<Form> seen = new HashSet<Form>();
 
         /// <summary>The texts of the message boxes shown so far.</summary>
@@ -59,7 +59,13 @@ namespace VELRIVEX.Ambrosia.Tests
         /// <summary>Queues what to do with the next dialog that opens (other than a message box).</summary>
         public static void AlAbrir(Action<Form> handler)
         {
-            lock (handlers) handlers.Enqueue(handler);
+            AlAbrir<Form>(handler);
+        }
+
+        /// <summary>Queues what to do with the next dialog of type T; other dialogs pass it by.</summary>
+        public static void AlAbrir<T>(Action<T> handler) where T : Form
+        {
+            lock (handlers) handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => handler((T)f)));
         }
 
         /// <summary>A control of a screen by its field name (designer fields are private).</summary>
@@ -102,8 +108,13 @@ namespace VELRIVEX.Ambrosia.Tests
                 }
                 if (!form.Modal || !Mostrada(form)) continue;
                 Action<Form> handler = null;
-                lock (handlers) if (handlers.Count > 0) handler = handlers.Dequeue();
-                if (handler == null) continue;
+                lock (handlers)
+                {
+                    int i = handlers.FindIndex(h => h.Key.IsInstanceOfType(form));
+                    if (i < 0) continue;
+                    handler = handlers[i].Value;
+                    handlers.RemoveAt(i);
+                }
                 seen.Add(form);
                 // Run after this tick, so that the windows the handler opens are answered too.
                 form.BeginInvoke(handler, form);
