@@ -169,7 +169,7 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void Cash_with_change_stores_the_sale_moves_the_series_and_prints_the_receipt()
+        public void Cash_with_change_stores_the_sale_for_the_orders_customer_moves_the_series_and_prints_the_receipt()
         {
             int pedido = Caja.Pedido();
             int numero = Caja.Numero("B001");
@@ -182,7 +182,7 @@ namespace VELRIVEX.Ambrosia.Tests
             Assert.True(cobrar.IsDisposed);
             DataRow venta = Caja.Ventas(pedido).Single();
             string correlativo = (numero + 1).ToString("D8");
-            Assert.Equal(new object[] { 1, "B001", correlativo, 60.00m }, new[] { venta["Id_Documento"], venta["Vent_Serie"], venta["Vent_Correlativo"], venta["Vent_Total"] });
+            Assert.Equal(new object[] { 1, "B001", correlativo, 60.00m, 1 }, new[] { venta["Id_Documento"], venta["Vent_Serie"], venta["Vent_Correlativo"], venta["Vent_Total"], venta["Id_Cliente"] });
             Assert.Equal(numero + 1, Caja.Numero("B001"));
             Assert.Equal(new[] { "LOMO SALTADO 2.00", "INCA KOLA 500ML 2.00" },
                 Caja.Tabla("Detalle_Facturacion", venta["ID"]).Select(d => d["Det_DesArticulo"] + " " + d["Det_Cantidad"]));
@@ -191,6 +191,25 @@ namespace VELRIVEX.Ambrosia.Tests
             Assert.Equal(57, Convert.ToInt32(SqlHelper.Escalar("SELECT Id_Estado FROM Orden_Pedido WHERE ID = @pedido", new { pedido })));
             Assert.Contains("B001-" + correlativo, Caja.Tickets().Single());
             Assert.Equal("40.00", Ui.Run(() => Ui.Campo<Label>(Application.OpenForms.OfType<SuccessVenta>().Single(), "lbl_vuelto").Text));
+        }
+
+        [Fact]
+        public void A_discount_on_the_whole_sale_lowers_its_total_and_is_stored()
+        {
+            int pedido = Caja.Pedido();
+            Cobrar cobrar = Caja.Abrir(pedido);
+            Ui.AlAbrir<Digitar_Utilidad>(f =>
+            {
+                f.txt_result.Text = "6.00";
+                Ui.Click(f, "btn_guardar");
+            });
+            Ui.Run(() => Ui.Click(cobrar, "btn_descuento"));
+            Assert.Equal("54.00", Ui.Run(() => cobrar.lbl_total.Text));
+            Caja.Pagar(cobrar, 1, "54.00");
+            Caja.Cobrar(cobrar);
+
+            DataRow venta = Caja.Ventas(pedido).Single();
+            Assert.Equal(new object[] { 6.00m, 54.00m }, new[] { venta["Vent_Descuento"], venta["Vent_Total"] });
         }
 
         [Fact]
@@ -216,7 +235,7 @@ namespace VELRIVEX.Ambrosia.Tests
             int pedido = Caja.Pedido();
             string dni = (40000000 + pedido).ToString();
             Cobrar cobrar = Caja.Abrir(pedido);
-            Caja.Escribir(cobrar, "txt_nro_documento", dni);
+            Caja.Escribir(cobrar, "txt_nro_documento", dni, Keys.Enter);
             Caja.Escribir(cobrar, "txt_descripcion", "ANA PEREZ");
             Caja.Pagar(cobrar, 1, "60.00");
             Ui.AlAbrir<Crear_Cliente>(cliente =>

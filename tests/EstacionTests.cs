@@ -92,6 +92,29 @@ namespace VELRIVEX.Ambrosia.Tests
             }
         }
 
+        [Fact]
+        public void The_kitchen_display_opens_with_the_parameters_saved_as_offered_on_a_first_start()
+        {
+            Con_Parametros(() =>
+            {
+                // The values of a new process: each one's default, then the class's own initial values.
+                foreach (PropertyInfo valor in typeof(Utils.AppConfig.XML_Parameter).GetProperties(BindingFlags.Public | BindingFlags.Static))
+                    valor.SetValue(null, valor.PropertyType.IsValueType ? Activator.CreateInstance(valor.PropertyType) : null);
+                typeof(Utils.AppConfig.XML_Parameter).TypeInitializer.Invoke(null, null);
+                Assert.Equal(DialogResult.OK, Parametros(f => { }));
+                int intervalo = Ui.Run(() =>
+                {
+                    Kitchen_Display kd = new Kitchen_Display();
+                    kd.Show();
+                    Timer tmr_refres = Ui.Campo<Timer>(kd, "tmr_refres");
+                    tmr_refres.Stop();
+                    kd.Close();
+                    return tmr_refres.Interval;
+                });
+                Assert.Equal(15000, intervalo);
+            });
+        }
+
         private static Pantalla_Usuario Abrir_Usuario(EEstado estado, int id)
         {
             Pantalla_Usuario f = new Pantalla_Usuario { Estado = estado, UsuarioId = id };

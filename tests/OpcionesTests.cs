@@ -231,8 +231,15 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void A_deposit_is_stored_in_the_shift_and_its_slip_printed()
+        public void A_deposit_is_stored_in_the_shift_with_the_logged_in_users_employee_and_its_slip_printed()
         {
+            Ui.AlAbrir(f =>
+            {
+                Ui.Campo<TextEdit>(f, "txt_usuario").Text = "ADMIN";
+                Ui.Campo<TextEdit>(f, "txt_password").Text = "ADMIN";
+                Pulsar(f, "btn_aceptar");
+            });
+            Ui.Run(() => { using (Login f = new Login()) f.ShowDialog(); });
             string[] antes = Impresos();
             Abrir();
             Ui.AlAbrir(f =>
@@ -247,6 +254,7 @@ namespace VELRIVEX.Ambrosia.Tests
             Entities.Finanzas.Movimientos_Caja mov = Business.Movimientos_Caja.Consultar(1, 1, Program.Turno_Dia.Tud_Fecha, Program.Turno_Dia.Tud_Fecha,
                 "FONDO DE CAJA", 0, 1, Program.Turno_Dia.Id_Turno, 0).Last();
             Assert.Equal(120.00m, mov.Mov_Monto);
+            Assert.Equal(1, Convert.ToInt32(SqlHelper.Escalar("SELECT Id_Empleado FROM Movimientos_Caja WHERE ID = @ID", new { mov.ID })));
             string ticket = Assert.Single(Impresos_Desde(antes));
             Assert.Contains("****** MOVIMIENTO CAJA *****", ticket);
             Assert.Contains("F. Turno: " + Program.Turno_Dia.Tud_Fecha, ticket);
@@ -272,8 +280,7 @@ namespace VELRIVEX.Ambrosia.Tests
         [Fact]
         public void A_button_behind_its_password_is_refused_on_a_wrong_one_and_opens_on_the_right_one()
         {
-            SqlHelper.Ejecutar("INSERT INTO Botones (ID, Bot_Form, Name, Tecla, Tag, Clave, Descripcion) VALUES (90, 'Opciones', 'Arqueo', '', 2, '1590', 'ARQUEO CON CLAVE')");
-            SqlHelper.Ejecutar("INSERT INTO Botones_Terminal (Id_Terminal, Id_Boton, Visible, Orden) VALUES (1, 90, 1, 0)");
+            SqlHelper.Ejecutar("UPDATE Botones SET Clave = '1590' WHERE ID = 2");
             try
             {
                 Abrir();
@@ -290,7 +297,7 @@ namespace VELRIVEX.Ambrosia.Tests
                 });
                 Ui.AlAbrir(f => { abiertas.Add(f.Name); f.Close(); });
                 Ui.Run(() => Pulsar(Boton(Enum_Button_PtoVta.Arqueo)));
-                Assert.Equal(new[] { "Clave ARQUEO CON CLAVE" }, abiertas);
+                Assert.Equal(new[] { "Clave ARQUEO" }, abiertas);
                 Assert.True(rechazada);
                 Ui.Limpiar();
 
@@ -316,8 +323,7 @@ namespace VELRIVEX.Ambrosia.Tests
             }
             finally
             {
-                SqlHelper.Ejecutar("DELETE FROM Botones_Terminal WHERE Id_Boton = 90");
-                SqlHelper.Ejecutar("DELETE FROM Botones WHERE ID = 90");
+                SqlHelper.Ejecutar("UPDATE Botones SET Clave = '' WHERE ID = 2");
             }
         }
 

@@ -39,6 +39,7 @@ namespace VELRIVEX.Ambrosia.V1._5
 
             Globales.gUsuarioId = oUsuario.ID;
             Globales.gUsuario = oUsuario.Nombre;
+            ConfigManager.SysInfos.SysUserInfo.Id_Personal = oUsuario.Id_Personal;
             Entities.Empleado oEmpleado = Business.Empleado.Consultar(oUsuario.Id_Personal).FirstOrDefault();
             Program.Id_Cajero = oEmpleado == null ? 0 : oEmpleado.ID;
             Program.Name_Cajero = oEmpleado == null ? string.Empty : oEmpleado.ApellidosNombres;

@@ -28,7 +28,7 @@ namespace VELRIVEX.Utils.AppConfig
         public static bool Impresion_Directa { get; set; }
         public static bool Pregunta_Impresion { get; set; }
         /// <summary>Milisegundos.</summary>
-        public static int Intervalo { get; set; }
+        public static int Intervalo { get; set; } = 15000;
         public static bool Pantalla_FULL { get; set; }
 
         internal const string Raiz = "Parametros";

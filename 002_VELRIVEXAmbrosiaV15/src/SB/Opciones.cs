@@ -144,7 +144,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             VELRIVEX.Entities.Sistema.Botones oBtn = VELRIVEX.Business.Botones.Consultar_Button_By_Terminal(Program.Terminales.ID, Globales.sLanguage).
                 Find(delegate(VELRIVEX.Entities.Sistema.Botones p)
                 {
-                    return p.Tag == Globales.ToNullInt32(oButtonX.Tag);
+                    return p.ID == Globales.ToNullInt32(oButtonX.Tag);
 
                 });
             // A button whose password is empty or all spaces runs without a prompt. Otherwise the
@@ -217,7 +217,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             VELRIVEX.Entities.Sistema.Botones oBtn = VELRIVEX.Business.Botones.Consultar_Button_By_Terminal(Program.Terminales.ID, Globales.sLanguage).
                 Find(delegate(VELRIVEX.Entities.Sistema.Botones p)
                 {
-                    return p.Tag == Globales.ToNullInt32(oButtonX.Tag);
+                    return p.ID == Globales.ToNullInt32(oButtonX.Tag);
 
                 });
             // A button whose password is empty or all spaces runs without a prompt. Otherwise the

@@ -23,6 +23,11 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         {
             iModulo = modulo;
             InitializeComponent();
+            if (modulo == (int)TipoModulos.Caja && AppConfig.XML_Parameter.Pantalla_FULL)
+            {
+                FormBorderStyle = FormBorderStyle.None;
+                WindowState = FormWindowState.Maximized;
+            }
         }
 
         #region Eventos

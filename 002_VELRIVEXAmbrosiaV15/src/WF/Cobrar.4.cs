@@ -297,6 +297,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                         SysDialogs_OP.ShowErrorMessage("¡El descuento no puede ser mayor al total a pagar!");                        
                         return;
                     } 
+                    lbl_descuento_.Text = Globales.ToNullDecimal(f2_4.txt_result.Text).ToString("N2");
                     // Totals are recalculated, then the grid handler runs, which recalculates them
                     // once more.
                     Calcular_Totales();

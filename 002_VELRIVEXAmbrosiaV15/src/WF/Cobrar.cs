@@ -452,7 +452,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
         }
         private void Load_Pedido(Orden_Pedido oPedido)
         {
-            txt_descripcion.Tag = oPedido.Id_Cliente;
+            txt_nro_documento.Tag = oPedido.Id_Cliente;
             txt_descripcion.Text = oPedido.Ane_Descripcion;
             lbl_direccion.Text = oPedido.Ane_Direccion;
             txt_nro_documento.Text = oPedido.Ane_NroDocumento;
