@@ -195,6 +195,7 @@ INSERT INTO Botones (ID, Bot_Form, Name, Descripcion) VALUES
   (103, 'MainMenu', 'btn_utilidades', 'CANTIDAD / PRECIO'),
   (104, 'MainMenu', 'btn_comentario', 'COMENTARIO COCINA'),
   (105, 'MainMenu', 'btn_descuento', 'DESCUENTO'),
+  (115, 'MainMenu', 'btn_eliminar', 'QUITAR PRODUCTO'),
   (106, 'MainMenu', 'btn_guardar', 'GUARDAR'),
   (107, 'MainMenu', 'btn_precuenta', 'PRE-CUENTA'),
   (108, 'MainMenu', 'btn_delivery', 'ORDEN DELIVERY'),
@@ -203,6 +204,7 @@ INSERT INTO Botones (ID, Bot_Form, Name, Descripcion) VALUES
   (111, 'MainMenu', 'btn_opciones', 'OPCIONES'),
   (112, 'MainMenu', 'btn_cocina', 'COCINA'),
   (113, 'MainMenu', 'btn_usuario', 'USUARIO'),
+  (116, 'MainMenu', 'btn_nuevo_usuario', 'NUEVO USUARIO'),
   (114, 'MainMenu', 'btn_nuevo', 'NUEVO PEDIDO'),
   (121, 'Pendientes_Tipo_1_Pendientes', 'btn_nuevo', 'NUEVO PEDIDO'),
   (122, 'Pendientes_Tipo_1_Pendientes', 'btn_editar', 'EDITAR PEDIDO'),
@@ -214,5 +216,6 @@ INSERT INTO Botones (ID, Bot_Form, Name, Descripcion) VALUES
   (132, 'Pendientes_Tipo_1_Caja', 'btn_precuenta', 'PRE-CUENTA'),
   (133, 'Pendientes_Tipo_1_Caja', 'btn_opciones', 'OPCIONES'),
   (134, 'Pendientes_Tipo_1_Caja', 'btn_usuario', 'USUARIO'),
+  (137, 'Pendientes_Tipo_1_Caja', 'btn_nuevo_usuario', 'NUEVO USUARIO'),
   (135, 'Pendientes_Tipo_1_Caja', 'btn_actualizar', 'ACTUALIZAR'),
   (136, 'Pendientes_Tipo_1_Caja', 'btn_salir', 'SALIR');

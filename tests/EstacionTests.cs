@@ -128,28 +128,16 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void A_user_is_created_then_edited_and_then_logs_in()
+        public void A_user_is_edited_and_then_logs_in_with_the_new_password()
         {
             string login = "COCINA" + Environment.TickCount % 100000;
             try
             {
-                Ui.Run(() =>
-                {
-                    Pantalla_Usuario f = Abrir_Usuario(EEstado.Nuevo, 0);
-                    Ui.Campo<TxtMaestro>(f, "txtUsuario").Text = "JEFE DE COCINA";
-                    Ui.Campo<TxtMaestro>(f, "txtLogin").Text = login;
-                    Ui.Campo<TxtMaestro>(f, "txtClave").Text = "CLAVE1";
-                    Ui.Campo<TxtMaestro>(f, "txtConfirmacion").Text = "CLAVE1";
-                    Ui.Campo<CboMaestro>(f, "cboRol").SelectedValue = 2;
-                    Ui.Click(f, "btn_aceptar");
-                    Assert.True(f.IsDisposed);
-                });
-                Entities.Sistema.Usuario nuevo = Business.Usuario.Consultar_Usuario(0).Single(p => p.MailLogin == login);
-                Assert.Equal(new object[] { "JEFE DE COCINA", "CLAVE1", 2, "Activo" }, new object[] { nuevo.Nombre, nuevo.MailPassword, nuevo.Id_Rol, nuevo.Estado });
+                int id = SqlHelper.Insertar("INSERT INTO Usuario (Nombre, MailLogin, MailPassword, Id_Rol, Estado) VALUES ('JEFE DE COCINA', @login, 'CLAVE1', 2, 1)", new { login });
 
                 Ui.Run(() =>
                 {
-                    Pantalla_Usuario f = Abrir_Usuario(EEstado.Modificado, nuevo.ID);
+                    Pantalla_Usuario f = Abrir_Usuario(EEstado.Modificado, id);
                     Assert.Equal("JEFE DE COCINA", Ui.Campo<TxtMaestro>(f, "txtUsuario").Text);
                     Assert.Equal(2, Ui.Campo<CboMaestro>(f, "cboRol").SelectedValue);
                     Assert.True(Ui.Campo<ChkMaestro>(f, "chkEstado").Checked);
@@ -160,9 +148,9 @@ namespace VELRIVEX.Ambrosia.Tests
                     Assert.True(f.IsDisposed);
                 });
                 Entities.Sistema.Usuario editado = Business.Usuario.Consultar_Usuario(0).Single(p => p.MailLogin == login);
-                Assert.Equal(new object[] { nuevo.ID, "CLAVE2", 3, "Activo" }, new object[] { editado.ID, editado.MailPassword, editado.Id_Rol, editado.Estado });
+                Assert.Equal(new object[] { id, "CLAVE2", 3, "Activo" }, new object[] { editado.ID, editado.MailPassword, editado.Id_Rol, editado.Estado });
                 Assert.Null(Business.Usuario.Validar_Login(login, "CLAVE1"));
-                Assert.Equal(nuevo.ID, Business.Usuario.Validar_Login(login, "CLAVE2").ID);
+                Assert.Equal(id, Business.Usuario.Validar_Login(login, "CLAVE2").ID);
             }
             finally
             {

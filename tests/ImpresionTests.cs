@@ -142,25 +142,6 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void Comanda_DeLineaEliminada_ImprimeLaAnulacionEnLaCocina()
-        {
-            int idComanda;
-            int id = Nuevo_Pedido(2, out idComanda);
-            SqlHelper.Ejecutar("UPDATE Detalle_Orden_Pedido SET Det_Eliminado = 1 WHERE Id_Comanda = @idComanda AND Id_Articulo = 1", new { idComanda });
-            List<Comandas> lComandas = Business.Ventas.Comandas.Consultar(id, idComanda, 1);
-            List<Detalle_Orden_Pedido> lEliminados = new List<Detalle_Orden_Pedido>
-            {
-                new Detalle_Orden_Pedido { Det_DesArticulo = "LOMO SALTADO", Det_Cantidad = 2 }
-            };
-
-            Ui.Run(() => Impresion.Imprimir_Comanda(lComandas, true, lEliminados));
-
-            string ticket = Assert.Single(Tickets("COCINA"));
-            Assert.Contains("**** A N U L A C I O N *****", ticket);
-            Assert.Contains("2     LOMO SALTADO", ticket);
-        }
-
-        [Fact]
         public void Comanda_SinImpresoraConfigurada_Advierte()
         {
             int idComanda;

@@ -10,6 +10,8 @@ using VELRIVEX.Ambrosia.V1._5;
 using VELRIVEX.Ambrosia.V1._5.SB;
 using VELRIVEX.Ambrosia.V1._5.UC;
 using VELRIVEX.Ambrosia.V1._5.WF;
+using VELRIVEX.Controles;
+using VELRIVEX.Notificaciones;
 using VELRIVEX.Entities.Ventas;
 using VELRIVEX.Utils;
 using Xunit;
@@ -153,6 +155,67 @@ namespace VELRIVEX.Ambrosia.Tests
             finally
             {
                 Ui.Run(() => p.Close());
+            }
+        }
+
+        [Fact]
+        public void A_removed_saved_line_leaves_the_order_and_its_cancellation_goes_to_the_kitchen()
+        {
+            int id = Nuevo_Pedido(Nueva_Mesa());
+            Pendientes_Tipo_1 p = Ui.Run(() => { Pendientes_Tipo_1 f = new Pendientes_Tipo_1((int)TipoModulos.Pendientes); f.Show(); return f; });
+            try
+            {
+                Elegir_Pedido(p, id);
+                string total = null;
+                Ui.AlAbrir(f =>
+                {
+                    MainMenu m = (MainMenu)f;
+                    Agregar(m, "CEVICHE");
+                    Linea(m, 1);
+                    Ui.Click(m, "btn_eliminar");
+                    Linea(m, 0);
+                    Ui.Click(m, "btn_eliminar");
+                    total = Ui.Campo<Label>(m, "lbl_total").Text;
+                    m.Close();
+                });
+                Ui.Run(() => Ui.Click(p, "btn_editar"));
+
+                Assert.Equal("Total: 0.00", total);
+                Assert.Equal("1|1", Convert.ToString(SqlHelper.Escalar(
+                    "SELECT GROUP_CONCAT(CONCAT(Id_Articulo, '|', Det_Eliminado)) FROM Detalle_Orden_Pedido WHERE Id_OrdenPedido = @id", new { id })));
+                string ticket = File.ReadAllText(Directory.GetFiles(Path.Combine(impresoras, "COCINA")).Single());
+                Assert.Contains("**** A N U L A C I O N *****", ticket);
+                Assert.Contains("1     LOMO SALTADO", ticket);
+            }
+            finally
+            {
+                Ui.Run(() => p.Close());
+            }
+        }
+
+        [Fact]
+        public void A_user_created_from_the_cashiers_window_can_log_in()
+        {
+            string login = "MOZO" + Environment.TickCount % 100000;
+            Pendientes_Tipo_1 p = Ui.Run(() => { Pendientes_Tipo_1 f = new Pendientes_Tipo_1((int)TipoModulos.Caja); f.Show(); return f; });
+            try
+            {
+                Ui.AlAbrir(f =>
+                {
+                    Ui.Campo<TxtMaestro>(f, "txtUsuario").Text = "MOZO NUEVO";
+                    Ui.Campo<TxtMaestro>(f, "txtLogin").Text = login;
+                    Ui.Campo<TxtMaestro>(f, "txtClave").Text = "CLAVE1";
+                    Ui.Campo<TxtMaestro>(f, "txtConfirmacion").Text = "CLAVE1";
+                    Ui.Click(f, "btn_aceptar");
+                });
+                Ui.Run(() => Ui.Click(p, "btn_nuevo_usuario"));
+
+                Assert.Equal(login, Business.Usuario.Validar_Login(login, "CLAVE1").MailLogin);
+            }
+            finally
+            {
+                Ui.Run(() => { Application.OpenForms.OfType<Notificar>().ToList().ForEach(n => n.Close()); p.Close(); });
+                SqlHelper.Ejecutar("DELETE FROM Usuario WHERE MailLogin = @login", new { login });
             }
         }
 

@@ -34,8 +34,8 @@ namespace VELRIVEX.Ambrosia.V1._5
         private DataGridView dgv_detalle;
         private FlowLayoutPanel pnl_pedido;
         private FlowLayoutPanel pnl_menu;
-        private SimpleButton btn_mesas, btn_producto, btn_utilidades, btn_comentario, btn_descuento, btn_guardar, btn_precuenta, btn_delivery, btn_salir;
-        private SimpleButton btn_cobrar, btn_opciones, btn_cocina, btn_usuario, btn_nuevo;
+        private SimpleButton btn_mesas, btn_producto, btn_utilidades, btn_comentario, btn_descuento, btn_eliminar, btn_guardar, btn_precuenta, btn_delivery, btn_salir;
+        private SimpleButton btn_cobrar, btn_opciones, btn_cocina, btn_usuario, btn_nuevo_usuario, btn_nuevo;
 
         public MainMenu()
         {
@@ -138,6 +138,29 @@ namespace VELRIVEX.Ambrosia.V1._5
                 }
                 Mostrar(Fila());
             }
+        }
+
+        /// <summary>
+        /// Una línea aún no grabada sale del pedido; una grabada queda quitada en la base y, si la
+        /// configuración lo pide, su anulación se imprime en su impresora de cocina.
+        /// </summary>
+        private void btn_eliminar_Click(object sender, EventArgs e)
+        {
+            Detalle_Orden_Pedido d = Linea();
+            if (d == null)
+            {
+                return;
+            }
+            if (d.ID != 0)
+            {
+                Business.Pedido.Eliminar_Detalle(d.ID);
+                if (Globales.iImprimir_Comandas_Eliminadas == 1)
+                {
+                    Impresion.Imprimir_Comanda(Business.Ventas.Comandas.Consultar(Id_Pedido, d.Id_Comanda, d.Id_Articulo), true, new List<Detalle_Orden_Pedido> { d });
+                }
+            }
+            lDetalle.Remove(d);
+            Mostrar(0);
         }
 
         /// <summary>
@@ -315,10 +338,10 @@ namespace VELRIVEX.Ambrosia.V1._5
             }
         }
 
-        /// <summary>Los datos del usuario que inició sesión.</summary>
-        internal static void Usuario(IWin32Window owner)
+        /// <summary>Los datos del usuario que inició sesión, o un usuario nuevo.</summary>
+        internal static void Usuario(IWin32Window owner, EEstado Estado = EEstado.Modificado)
         {
-            using (Administracion.Usuario f = new Administracion.Usuario { Estado = EEstado.Modificado, UsuarioId = Globales.gUsuarioId })
+            using (Administracion.Usuario f = new Administracion.Usuario { Estado = Estado, UsuarioId = Estado == EEstado.Nuevo ? 0 : Globales.gUsuarioId })
             {
                 f.ShowDialog(owner);
             }
@@ -372,6 +395,7 @@ namespace VELRIVEX.Ambrosia.V1._5
             btn_utilidades = Boton(pnl_pedido, "btn_utilidades", btn_utilidades_Click);
             btn_comentario = Boton(pnl_pedido, "btn_comentario", btn_comentario_Click);
             btn_descuento = Boton(pnl_pedido, "btn_descuento", btn_descuento_Click);
+            btn_eliminar = Boton(pnl_pedido, "btn_eliminar", btn_eliminar_Click);
             btn_guardar = Boton(pnl_pedido, "btn_guardar", btn_guardar_Click);
             btn_precuenta = Boton(pnl_pedido, "btn_precuenta", btn_precuenta_Click);
             btn_delivery = Boton(pnl_pedido, "btn_delivery", btn_delivery_Click);
@@ -380,6 +404,7 @@ namespace VELRIVEX.Ambrosia.V1._5
             btn_opciones = Boton(pnl_menu, "btn_opciones", (s, e) => Opciones(this));
             btn_cocina = Boton(pnl_menu, "btn_cocina", (s, e) => Cocina(this));
             btn_usuario = Boton(pnl_menu, "btn_usuario", (s, e) => Usuario(this));
+            btn_nuevo_usuario = Boton(pnl_menu, "btn_nuevo_usuario", (s, e) => Usuario(this, EEstado.Nuevo));
             btn_nuevo = Boton(pnl_menu, "btn_nuevo", btn_nuevo_Click);
             Controls.AddRange(new System.Windows.Forms.Control[] { dgv_detalle, pnl_datos, pnl_pedido, pnl_menu });
             pnlTitle.BackColor = Color.FromArgb(43, 186, 104);

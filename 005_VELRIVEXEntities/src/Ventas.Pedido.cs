@@ -52,6 +52,7 @@ namespace VELRIVEX.Entities.Ventas
         /// <summary>0 en una línea aún no grabada.</summary>
         public int ID { get; set; }
         public int Id_Articulo { get; set; }
+        public int Id_Comanda { get; set; }
         /// <summary>Comentarios de cocina separados por '|'.</summary>
         public string Det_Comentario { get; set; } = string.Empty;
         public string Det_DesArticulo { get; set; }

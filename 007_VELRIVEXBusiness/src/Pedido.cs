@@ -46,7 +46,7 @@ namespace VELRIVEX.Business
         public static List<Detalle_Orden_Pedido> Consultar_Detalle(int Id_Pedido)
         {
             return SqlHelper.Lista<Detalle_Orden_Pedido>(
-                "SELECT d.ID, d.Id_Articulo, a.Art_Descripcion AS Det_DesArticulo, d.Det_Cantidad, d.Det_Precio, d.Det_Precio_Original, " +
+                "SELECT d.ID, d.Id_Articulo, d.Id_Comanda, a.Art_Descripcion AS Det_DesArticulo, d.Det_Cantidad, d.Det_Precio, d.Det_Precio_Original, " +
                 "d.Det_PorDescuento, d.Det_ImpDescuento, d.Det_Comentario, d.Det_Invitado, i.Imp_Codigo AS Cod_Impuesto FROM Detalle_Orden_Pedido d " +
                 "JOIN Articulo a ON a.ID = d.Id_Articulo JOIN Impuesto i ON i.ID = d.Id_Impuesto " +
                 "WHERE d.Id_OrdenPedido = @Id_Pedido AND d.Det_Eliminado = 0 ORDER BY d.Det_Item, d.ID",
@@ -115,6 +115,12 @@ namespace VELRIVEX.Business
             });
             Id_Comanda = comanda;
             return id;
+        }
+
+        /// <summary>Marca quitada una línea grabada del pedido.</summary>
+        public static int Eliminar_Detalle(int ID)
+        {
+            return SqlHelper.Ejecutar("UPDATE Detalle_Orden_Pedido SET Det_Eliminado = 1 WHERE ID = @ID", new { ID });
         }
 
         /// <summary>

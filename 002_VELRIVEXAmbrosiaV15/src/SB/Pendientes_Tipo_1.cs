@@ -17,7 +17,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         private readonly int iModulo;
         private DataGridView dgv_pedidos;
         private FlowLayoutPanel pnl_botones;
-        private SimpleButton btn_nuevo, btn_editar, btn_precuenta, btn_cobrar, btn_opciones, btn_cocina, btn_usuario, btn_actualizar, btn_salir;
+        private SimpleButton btn_nuevo, btn_editar, btn_precuenta, btn_cobrar, btn_opciones, btn_cocina, btn_usuario, btn_nuevo_usuario, btn_actualizar, btn_salir;
 
         public Pendientes_Tipo_1(int modulo)
         {
@@ -106,6 +106,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             btn_opciones = MainMenu.Boton(pnl_botones, "btn_opciones", (s, e) => MainMenu.Opciones(this));
             btn_cocina = MainMenu.Boton(pnl_botones, "btn_cocina", (s, e) => MainMenu.Cocina(this));
             btn_usuario = MainMenu.Boton(pnl_botones, "btn_usuario", (s, e) => MainMenu.Usuario(this));
+            btn_nuevo_usuario = MainMenu.Boton(pnl_botones, "btn_nuevo_usuario", (s, e) => MainMenu.Usuario(this, EEstado.Nuevo));
             btn_actualizar = MainMenu.Boton(pnl_botones, "btn_actualizar", (s, e) => Refrescar());
             btn_salir = MainMenu.Boton(pnl_botones, "btn_salir", (s, e) => Close());
             Controls.AddRange(new System.Windows.Forms.Control[] { dgv_pedidos, pnl_botones });
