@@ -82,7 +82,7 @@ INSERT INTO Impresora (ID, Imp_Descripcion, Imp_Ruta, Id_TipoImpresora, Id_Puert
 
 INSERT INTO Terminales (ID, Id_Sede, Ter_Descripcion, Id_Almacen, Id_ListaPrecio, Id_Moneda, Id_Cuenta_Banco, Id_TipoVenta, Codigo_TipoVenta,
   Id_Impresora, Ter_ValidarFecha, Ter_PermitirFact, Ter_RCliente, Ter_Facturacion, Ter_MostrarProductos, Ter_CierreTrabajador, Ter_MDescuento, Ter_MInvitacion) VALUES
-  (1, 1, 'CAJA 01', 1, 1, 1, 0, 1, '0101', 1, 0, 1, 0, 1, 1, 0, 1, 1);
+  (1, 1, 'CAJA 01', 1, 1, 1, 0, 1, '0101', 1, 0, 1, 1, 1, 1, 0, 1, 1);
 
 -- Documents: 1 boleta, 2 factura, 4 nota de credito, 5 nota de debito, 20 nota de venta (ticket).
 INSERT INTO Documento (ID, Doc_Descripcion, Doc_Abreviado, Doc_Sunat) VALUES
@@ -118,7 +118,7 @@ INSERT INTO Configuracion_Ventas (Id_Boleta, Id_Factura, Id_Ticket, Id_NotaCredi
   Config_PCPP, Config_PrintDeletePedido, Config_ClienteVarios, Config_Cabecera_1, Config_Cabecera_2, Config_Pie_1, Config_Pie_2,
   Config_MontoBoleta, Config_CobrarEfec) VALUES
   (1, 2, 20, 4, 5, 18.00, 1,
-   1, 0, 11, 8, 1, 1, 1,
+   1, 1, 11, 8, 1, 1, 1,
    1, 1, 2, 1, 20, 0, 3.00, 0,
    1, 1, '0001', 'RESTAURANTE DEMO', 'AV. LARCO 100, MIRAFLORES', 'GRACIAS POR SU PREFERENCIA', 'VUELVA PRONTO',
    700.00, 1);

@@ -1,7 +1,8 @@
-// Base of the local stand-in servers (identity lookup page, order hub, tax service, update feed):
+// Base of the local stand-in servers (identity lookup page, taxpayer lookup, order hub, tax service, update feed):
 // an HttpListener on this machine that answers each request on its own thread.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -43,6 +44,13 @@ namespace VELRIVEX.Stubs
         }
 
         protected abstract void Handle(HttpListenerContext context);
+
+        /// <summary>The row of a data file (a header line, then cells split by ';') whose first cell is the key, or null.</summary>
+        protected static string[] Row(string dataFile, string key, int cells)
+        {
+            return File.ReadAllLines(dataFile).Skip(1).Select(line => line.Split(';'))
+                .FirstOrDefault(row => row.Length >= cells && row[0] == key);
+        }
 
         protected static string ReadBody(HttpListenerRequest request)
         {

@@ -20,9 +20,7 @@ namespace VELRIVEX.Stubs
         protected override void Handle(HttpListenerContext context)
         {
             string dni = (context.Request.QueryString["dni"] ?? string.Empty).Trim();
-            string[] person = File.ReadAllLines(dataFile).Skip(1)
-                .Select(line => line.Split(';'))
-                .FirstOrDefault(cells => cells.Length >= 4 && cells[0] == dni);
+            string[] person = Row(dataFile, dni, 4);
             string body = person == null
                 ? "<html><body><p>No se encontraron resultados para " + HttpUtility.HtmlEncode(dni) + "</p></body></html>"
                 : "<html><body><table><tr><th>DNI</th><th>Nombres</th><th>Apellido paterno</th><th>Apellido materno</th></tr><tr>"

@@ -11,6 +11,7 @@ using VELRIVEX.Ambrosia.V1._5.SB;
 using VELRIVEX.Ambrosia.V1._5.WF;
 using VELRIVEX.Control;
 using VELRIVEX.Language;
+using VELRIVEX.Stubs;
 using VELRIVEX.Utils;
 using Xunit;
 
@@ -229,9 +230,29 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
+        public void A_new_RUC_brings_its_taxpayer_from_the_lookup_and_an_unknown_one_is_warned()
+        {
+            string prefix = "http://127.0.0.1:" + TestPorts.Next() + "/";
+            using (new RucLookupServer(prefix).Start())
+            {
+                AppSite.Instance.SetNodeValue("RucUrl", prefix + "?ruc=");
+                Cobrar cobrar = Caja.Abrir(Caja.Pedido());
+                Func<string> cliente = () => Ui.Run(() => string.Join("|", Ui.Campo<ComboBox>(cobrar, "cbo_tipodoc").SelectedValue,
+                    Ui.Campo<System.Windows.Forms.Control>(cobrar, "txt_descripcion").Text, Ui.Campo<System.Windows.Forms.Control>(cobrar, "lbl_direccion").Text));
+
+                Caja.Escribir(cobrar, "txt_nro_documento", "20512345678", Keys.Enter);
+                Assert.Equal("2|DISTRIBUIDORA LOS ANDES S.A.C.|AV. JAVIER PRADO ESTE 1234", cliente());
+                Assert.Empty(Ui.Mensajes);
+
+                Caja.Escribir(cobrar, "txt_nro_documento", "20999999999", Keys.Enter);
+                Assert.Equal(new[] { "No se encontró el RUC 20999999999" }, Ui.Mensajes);
+                Assert.Equal("2||", cliente());
+            }
+        }
+
+        [Fact]
         public void A_new_customer_is_created_on_the_way()
         {
-            Program.Terminales.Ter_RCliente = 1;
             int pedido = Caja.Pedido();
             string dni = (40000000 + pedido).ToString();
             Cobrar cobrar = Caja.Abrir(pedido);

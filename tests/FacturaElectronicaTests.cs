@@ -70,16 +70,23 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void A_factura_is_accepted_when_sent_through_the_PSE()
+        public void A_factura_is_accepted_when_sent_through_the_PSE_at_its_own_address()
         {
-            Globales.gPSEId = 2;
-            DataRow venta = Vender(c => Caja.Escribir(c, "txt_nro_documento", "20600000001", Keys.Enter));
+            string prefix = "http://127.0.0.1:" + TestPorts.Next() + "/";
+            using (SunatServiceServer pse = new SunatServiceServer(prefix))
+            {
+                pse.Start();
+                AppSite.Instance.SetNodeValue("PseUrl", prefix + "billService");
+                Globales.gPSEId = 2;
+                DataRow venta = Vender(c => Caja.Escribir(c, "txt_nro_documento", "20600000001", Keys.Enter));
 
-            DataRow xml = Respuesta(venta);
-            Assert.Equal("0", xml["Sun_CodigoRespuesta"]);
-            Assert.Contains("<cbc:InvoiceTypeCode listID=\"0101\">01</cbc:InvoiceTypeCode>", (string)xml["Sun_XMLFirmado"]);
-            Assert.Contains("<cbc:ID schemeID=\"6\">20600000001</cbc:ID>", (string)xml["Sun_XMLFirmado"]);
-            Assert.Equal("20100000001-01-F001-" + venta["Vent_Correlativo"] + ".zip", sunat.Recepciones.Single().NombreArchivo);
+                DataRow xml = Respuesta(venta);
+                Assert.Equal("0", xml["Sun_CodigoRespuesta"]);
+                Assert.Contains("<cbc:InvoiceTypeCode listID=\"0101\">01</cbc:InvoiceTypeCode>", (string)xml["Sun_XMLFirmado"]);
+                Assert.Contains("<cbc:ID schemeID=\"6\">20600000001</cbc:ID>", (string)xml["Sun_XMLFirmado"]);
+                Assert.Equal("20100000001-01-F001-" + venta["Vent_Correlativo"] + ".zip", pse.Recepciones.Single().NombreArchivo);
+                Assert.Empty(sunat.Recepciones);
+            }
         }
 
         [Fact]

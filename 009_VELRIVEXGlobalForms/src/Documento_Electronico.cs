@@ -5,8 +5,9 @@ using Exchanges = global::Kerberos.Exchanges;
 namespace VELRIVEX.GlobalForms
 {
     /// <summary>
-    /// Envío a SUNAT del XML firmado guardado para una venta (Sunat_XML), al servicio de la
-    /// dirección AppSite "SunatUrl"; la respuesta queda guardada junto al XML.
+    /// Envío del XML firmado guardado para una venta (Sunat_XML) al servicio de SUNAT (dirección
+    /// AppSite "SunatUrl") o al del proveedor de facturación electrónica (AppSite "PseUrl"); la
+    /// respuesta queda guardada junto al XML.
     /// </summary>
     public class Documento_Electronico : IDocumento_Electronico
     {
@@ -25,10 +26,20 @@ namespace VELRIVEX.GlobalForms
 
         public void Enviar()
         {
+            Enviar_A("SunatUrl");
+        }
+
+        public void Enviar_Optima()
+        {
+            Enviar_A("PseUrl");
+        }
+
+        private void Enviar_A(string sDireccion)
+        {
             Sunat_XML oXml = Business.Sunat_XML.Consultar(Id_Facturacion);
             Exchanges.EnviarDocumentoResponse oRespuesta = new global::Kerberos.Services.Soap.ServiceSunatDocuments().EnviarDocumento(new Exchanges.EnviarDocumentoRequest
             {
-                EndPointUrl = AppSite.Instance.GetNodeValueByName("SunatUrl"),
+                EndPointUrl = AppSite.Instance.GetNodeValueByName(sDireccion),
                 Ruc = sRuc,
                 TipoDocumento = sTipoDocumento,
                 IdDocumento = sIdDocumento,
@@ -38,11 +49,6 @@ namespace VELRIVEX.GlobalForms
             oXml.Sun_CodigoRespuesta = oRespuesta.CodigoRespuesta;
             oXml.Sun_MensajeRespuesta = oRespuesta.Exito ? oRespuesta.MensajeRespuesta : oRespuesta.MensajeError;
             Business.Sunat_XML.Actualizar_Respuesta(oXml);
-        }
-
-        public void Enviar_Optima()
-        {
-            Enviar();
         }
     }
 }

@@ -1,16 +1,20 @@
 using System;
 using System.Drawing;
+using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using VELRIVEX.Control;
 using VELRIVEX.Entities;
 using VELRIVEX.Reniec;
+using VELRIVEX.Utils;
+using Newtonsoft.Json;
 
 namespace VELRIVEX.GlobalForms.Sale
 {
     /// <summary>
-    /// Consulta de un documento de identidad: al abrirse busca sNumeroDocumento (un DNI, por
-    /// BReniec.Extraer), deja el resultado en oContribuyente y se cierra. Si la consulta no se puede
+    /// Consulta de un documento de identidad: al abrirse busca sNumeroDocumento (un DNI por
+    /// BReniec.Extraer; un RUC en la consulta de contribuyentes de SUNAT, la dirección AppSite
+    /// "RucUrl"), deja el resultado en oContribuyente y se cierra. Si la consulta no se puede
     /// hacer, oContribuyente trae success = false y el motivo en informacion_resultado.
     /// </summary>
     public class Extraer_Datos : FormEditBase
@@ -43,13 +47,22 @@ namespace VELRIVEX.GlobalForms.Sale
 
         private async Task<Contribuyente> Consultar()
         {
-            if (iTipoDocumento != 1)
+            if (iTipoDocumento != 1 && iTipoDocumento != 3)
             {
                 return new Contribuyente { success = false, informacion_resultado = "La consulta no está disponible para este tipo de documento" };
             }
             try
             {
-                return await BReniec.Extraer((sNumeroDocumento ?? string.Empty).Trim());
+                string sNumero = (sNumeroDocumento ?? string.Empty).Trim();
+                if (iTipoDocumento == 1)
+                {
+                    return await BReniec.Extraer(sNumero);
+                }
+                using (HttpClient client = new HttpClient())
+                {
+                    HttpResponseMessage respuesta = await client.GetAsync(AppSite.Instance.GetNodeValueByName("RucUrl") + Uri.EscapeDataString(sNumero));
+                    return JsonConvert.DeserializeObject<Contribuyente>(await respuesta.Content.ReadAsStringAsync());
+                }
             }
             catch (Exception ex)
             {
