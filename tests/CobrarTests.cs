@@ -283,30 +283,36 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void A_bill_split_in_two()
+        public void A_bill_split_in_two_by_one_unit_of_a_line()
         {
             int pedido = Caja.Pedido();
             Cobrar cobrar = Caja.Abrir(pedido);
             Ui.AlAbrir<Consultar_Documentos>(f =>
             {
                 DataGridView grilla = Ui.Campo<DataGridView>(f, "dgv_articulos");
-                Caja.Disparar(grilla, "OnCellClick", new DataGridViewCellEventArgs(grilla.Columns["col_seleccion"].Index, 0));
+                Caja.Disparar(grilla, "OnCellEnter", new DataGridViewCellEventArgs(grilla.Columns["col_und"].Index, 0));
                 Ui.Click(f, "btn_aceptar");
+            });
+            Ui.AlAbrir<Digitar_Utilidad>(f =>
+            {
+                f.txt_result.Text = "1";
+                Ui.Click(f, "btn_guardar");
             });
             Ui.AlAbrir<Consultar_Documentos>(f => Ui.Click(f, "btn_aceptar"));
             Ui.Run(() => Ui.Click(cobrar, "btn_dividir"));
-            Assert.Equal("50.00", Ui.Run(() => cobrar.lbl_total.Text));
-            Caja.Pagar(cobrar, 1, "50.00");
+            Assert.Equal("25.00", Ui.Run(() => cobrar.lbl_total.Text));
+            Caja.Pagar(cobrar, 1, "25.00");
             Caja.Cobrar(cobrar);
-            Assert.Equal("10.00", Ui.Run(() => cobrar.lbl_total.Text));
-            Caja.Pagar(cobrar, 1, "10.00");
+            Assert.Equal("35.00", Ui.Run(() => cobrar.lbl_total.Text));
+            Caja.Pagar(cobrar, 1, "35.00");
             Caja.Cobrar(cobrar);
 
             Assert.Equal(new[] { Caja.Confirmar, Caja.Confirmar }, Ui.Mensajes);
             Assert.True(cobrar.IsDisposed);
             DataRow[] ventas = Caja.Ventas(pedido);
-            Assert.Equal(new object[] { 50.00m, 10.00m }, ventas.Select(v => v["Vent_Total"]));
-            Assert.Equal(new[] { "LOMO SALTADO", "INCA KOLA 500ML" }, ventas.Select(v => Caja.Tabla("Detalle_Facturacion", v["ID"]).Single()["Det_DesArticulo"]));
+            Assert.Equal(new object[] { 25.00m, 35.00m }, ventas.Select(v => v["Vent_Total"]));
+            Assert.Equal(new[] { "LOMO SALTADO 1.00", "LOMO SALTADO 1.00|INCA KOLA 500ML 2.00" }, ventas.Select(v =>
+                string.Join("|", Caja.Tabla("Detalle_Facturacion", v["ID"]).Select(d => d["Det_DesArticulo"] + " " + d["Det_Cantidad"]))));
             Assert.Equal(57, Convert.ToInt32(SqlHelper.Escalar("SELECT Id_Estado FROM Orden_Pedido WHERE ID = @pedido", new { pedido })));
         }
 

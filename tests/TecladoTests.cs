@@ -21,6 +21,8 @@ namespace VELRIVEX.Ambrosia.Tests
         public void The_keyboard_button_starts_the_keyboard_once_and_then_restores_it()
         {
             foreach (Process p in Teclados()) p.Kill();
+            // The button reads the name of every process: it must meet none that is still ending.
+            for (int i = 0; i < 100 && Teclados().Length > 0; i++) Thread.Sleep(100);
             Prompt prompt = Ui.Run(() => { Prompt f = new Prompt(); f.Show(); return f; });
             try
             {
