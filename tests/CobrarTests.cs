@@ -287,17 +287,23 @@ namespace VELRIVEX.Ambrosia.Tests
         {
             int pedido = Caja.Pedido();
             Cobrar cobrar = Caja.Abrir(pedido);
+            string lomo = null;
             Ui.AlAbrir<Consultar_Documentos>(f =>
             {
                 DataGridView grilla = Ui.Campo<DataGridView>(f, "dgv_articulos");
                 Caja.Disparar(grilla, "OnCellEnter", new DataGridViewCellEventArgs(grilla.Columns["col_und"].Index, 0));
+                lomo = f.lst_detalle[0].Det_Cantidad + " " + f.lst_detalle[0].Det_Seleccion;
+                Caja.Disparar(grilla, "OnCellEnter", new DataGridViewCellEventArgs(grilla.Columns["col_und"].Index, 0));
                 Ui.Click(f, "btn_aceptar");
             });
-            Ui.AlAbrir<Digitar_Utilidad>(f =>
+            foreach (string unidades in new[] { "5", "1" })
             {
-                f.txt_result.Text = "1";
-                Ui.Click(f, "btn_guardar");
-            });
+                Ui.AlAbrir<Digitar_Utilidad>(f =>
+                {
+                    f.txt_result.Text = unidades;
+                    Ui.Click(f, "btn_guardar");
+                });
+            }
             Ui.AlAbrir<Consultar_Documentos>(f => Ui.Click(f, "btn_aceptar"));
             Ui.Run(() => Ui.Click(cobrar, "btn_dividir"));
             Assert.Equal("25.00", Ui.Run(() => cobrar.lbl_total.Text));
@@ -307,7 +313,8 @@ namespace VELRIVEX.Ambrosia.Tests
             Caja.Pagar(cobrar, 1, "35.00");
             Caja.Cobrar(cobrar);
 
-            Assert.Equal(new[] { Caja.Confirmar, Caja.Confirmar }, Ui.Mensajes);
+            Assert.Equal("2 False", lomo);
+            Assert.Equal(new[] { "¡El descuento no puede ser mayor al total a pagar!", Caja.Confirmar, Caja.Confirmar }, Ui.Mensajes);
             Assert.True(cobrar.IsDisposed);
             DataRow[] ventas = Caja.Ventas(pedido);
             Assert.Equal(new object[] { 25.00m, 35.00m }, ventas.Select(v => v["Vent_Total"]));

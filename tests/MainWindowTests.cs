@@ -210,11 +210,14 @@ namespace VELRIVEX.Ambrosia.Tests
                 });
                 Ui.Run(() => Ui.Click(p, "btn_nuevo_usuario"));
 
-                Assert.Equal(login, Business.Usuario.Validar_Login(login, "CLAVE1").MailLogin);
+                var nuevo = Business.Usuario.Validar_Login(login, "CLAVE1");
+                Assert.Equal(login, nuevo.MailLogin);
+                Assert.Equal(Globales.Id_Subsidiary, Business.Comunes.Search_User_Subsidiary(nuevo.ID).Single().ID);
             }
             finally
             {
                 Ui.Run(() => { Application.OpenForms.OfType<Notificar>().ToList().ForEach(n => n.Close()); p.Close(); });
+                SqlHelper.Ejecutar("DELETE us FROM Usuario_Sucursal us JOIN Usuario u ON u.ID = us.Id_Usuario WHERE u.MailLogin = @login", new { login });
                 SqlHelper.Ejecutar("DELETE FROM Usuario WHERE MailLogin = @login", new { login });
             }
         }

@@ -22,11 +22,18 @@ namespace VELRIVEX.Business
                 "WHERE MailLogin = @sLogin AND BINARY MailPassword = BINARY @sPassword AND Estado = 1", new { sLogin, sPassword }).FirstOrDefault();
         }
 
+        /// <summary>Graba el usuario y le da la sucursal en uso (Globales.Id_Subsidiary).</summary>
         public static int Insertar(Entities.Sistema.Usuario oUsuario)
         {
-            return SqlHelper.Insertar(
-                "INSERT INTO Usuario (Nombre, MailLogin, MailPassword, Id_Rol, Estado) VALUES (@Nombre, @MailLogin, @MailPassword, @Id_Rol, @Estado)",
-                oUsuario);
+            return SqlHelper.Transaccion(tr =>
+            {
+                int Id_Usuario = SqlHelper.Insertar(tr,
+                    "INSERT INTO Usuario (Nombre, MailLogin, MailPassword, Id_Rol, Estado) VALUES (@Nombre, @MailLogin, @MailPassword, @Id_Rol, @Estado)",
+                    oUsuario);
+                SqlHelper.Ejecutar(tr, "INSERT INTO Usuario_Sucursal (Id_Usuario, Id_Sucursal) VALUES (@Id_Usuario, @Id_Sucursal)",
+                    new { Id_Usuario, Id_Sucursal = Globales.Id_Subsidiary });
+                return Id_Usuario;
+            });
         }
 
         public static int Modificar(Entities.Sistema.Usuario oUsuario)

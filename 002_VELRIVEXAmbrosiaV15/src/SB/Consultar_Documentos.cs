@@ -141,6 +141,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                         if (frm.txt_result.Text.ToNullDouble() > obj.Det_Cantidad)
                         {
                             SysDialogs.ShowErrorMessage("¡El descuento no puede ser mayor al total a pagar!");
+                            return;
                         }
 
                         lst_detalle.Find(p => p.ID == obj.ID).Det_Cantidad = frm.txt_result.Text.ToNullDouble();
