@@ -211,6 +211,20 @@ namespace VELRIVEX.Ambrosia.Tests
 
             DataRow venta = Caja.Ventas(pedido).Single();
             Assert.Equal(new object[] { 6.00m, 54.00m }, new[] { venta["Vent_Descuento"], venta["Vent_Total"] });
+
+            // A discount whose net value passes the taxable base (LOMO 50.00) takes the rest off the
+            // exempt amount (2 AGUA MINERAL, 6.00): 53.00 nets to 44.92, leaving 3.46.
+            int exonerado = Caja.Pedido();
+            SqlHelper.Ejecutar("UPDATE Detalle_Orden_Pedido SET Id_Articulo = 4, Det_Precio = 3.00, Det_Precio_Original = 3.00, Id_Impuesto = 2 " +
+                "WHERE Id_OrdenPedido = @exonerado AND Id_Articulo = 3", new { exonerado });
+            cobrar = Caja.Abrir(exonerado);
+            Ui.AlAbrir<Digitar_Utilidad>(f =>
+            {
+                f.txt_result.Text = "53.00";
+                Ui.Click(f, "btn_guardar");
+            });
+            Ui.Run(() => Ui.Click(cobrar, "btn_descuento"));
+            Assert.Equal("3.46", Ui.Run(() => cobrar.lbl_total.Text));
         }
 
         [Fact]
@@ -247,6 +261,28 @@ namespace VELRIVEX.Ambrosia.Tests
                 Caja.Escribir(cobrar, "txt_nro_documento", "20999999999", Keys.Enter);
                 Assert.Equal(new[] { "No se encontró el RUC 20999999999" }, Ui.Mensajes);
                 Assert.Equal("2||", cliente());
+
+                // The new customer's window looks the RUC up again, with its district.
+                string distrito = null;
+                Ui.AlAbrir<Crear_Cliente>(f =>
+                {
+                    distrito = Convert.ToString(Ui.Campo<ComboBox>(f, "cbo_distrito").SelectedValue);
+                    Ui.Click(f, "btn_guardar");
+                });
+                try
+                {
+                    Caja.Escribir(cobrar, "txt_nro_documento", "20512345678", Keys.Enter);
+                    Caja.Pagar(cobrar, 1, "60.00");
+                    Caja.Cobrar(cobrar);
+
+                    Assert.Equal("150131", distrito);
+                    Assert.Equal(150131, SqlHelper.Escalar("SELECT Id_Ubigeo FROM Clientes WHERE Cli_Ruc = '20512345678'"));
+                }
+                finally
+                {
+                    SqlHelper.Ejecutar("DELETE a FROM Anexos a JOIN Clientes c ON c.ID = a.Id_Cliente WHERE c.Cli_Ruc = '20512345678'");
+                    SqlHelper.Ejecutar("DELETE FROM Clientes WHERE Cli_Ruc = '20512345678'");
+                }
             }
         }
 
@@ -285,6 +321,20 @@ namespace VELRIVEX.Ambrosia.Tests
         [Fact]
         public void A_bill_split_in_two_by_one_unit_of_a_line()
         {
+            // INCA KOLA carries the bag tax (0.50 a unit): it goes on the bill that takes it.
+            SqlHelper.Ejecutar("UPDATE Articulo SET Art_IcbPer = 0.50 WHERE ID = 3");
+            try
+            {
+                Dividir_La_Cuenta();
+            }
+            finally
+            {
+                SqlHelper.Ejecutar("UPDATE Articulo SET Art_IcbPer = 0 WHERE ID = 3");
+            }
+        }
+
+        private void Dividir_La_Cuenta()
+        {
             int pedido = Caja.Pedido();
             Cobrar cobrar = Caja.Abrir(pedido);
             string lomo = null;
@@ -309,15 +359,15 @@ namespace VELRIVEX.Ambrosia.Tests
             Assert.Equal("25.00", Ui.Run(() => cobrar.lbl_total.Text));
             Caja.Pagar(cobrar, 1, "25.00");
             Caja.Cobrar(cobrar);
-            Assert.Equal("35.00", Ui.Run(() => cobrar.lbl_total.Text));
-            Caja.Pagar(cobrar, 1, "35.00");
+            Assert.Equal("36.00", Ui.Run(() => cobrar.lbl_total.Text));
+            Caja.Pagar(cobrar, 1, "36.00");
             Caja.Cobrar(cobrar);
 
             Assert.Equal("2 False", lomo);
             Assert.Equal(new[] { "¡El descuento no puede ser mayor al total a pagar!", Caja.Confirmar, Caja.Confirmar }, Ui.Mensajes);
             Assert.True(cobrar.IsDisposed);
             DataRow[] ventas = Caja.Ventas(pedido);
-            Assert.Equal(new object[] { 25.00m, 35.00m }, ventas.Select(v => v["Vent_Total"]));
+            Assert.Equal(new object[] { 25.00m, 36.00m }, ventas.Select(v => v["Vent_Total"]));
             Assert.Equal(new[] { "LOMO SALTADO 1.00", "LOMO SALTADO 1.00|INCA KOLA 500ML 2.00" }, ventas.Select(v =>
                 string.Join("|", Caja.Tabla("Detalle_Facturacion", v["ID"]).Select(d => d["Det_DesArticulo"] + " " + d["Det_Cantidad"]))));
             Assert.Equal(57, Convert.ToInt32(SqlHelper.Escalar("SELECT Id_Estado FROM Orden_Pedido WHERE ID = @pedido", new { pedido })));

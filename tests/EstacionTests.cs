@@ -73,9 +73,11 @@ namespace VELRIVEX.Ambrosia.Tests
                 Ui.AlAbrir(f =>
                     Ui.Campo<FlowLayoutPanel>(f, "flowLayoutPanelItemList").Controls.OfType<Button>()
                         .Single(b => Convert.ToInt32(b.Tag) == lomo).PerformClick());
-                Ui.Run(() => Ficha(kd, uno).PerformClick());
+                Button anterior = Ui.Run(() => Ficha(kd, uno));
+                Ui.Run(() => anterior.PerformClick());
 
                 Assert.Equal(new[] { "¿Está seguro que desea atender este pedido?" }, Ui.Mensajes);
+                Assert.True(anterior.IsDisposed);
                 Assert.Equal(56, Convert.ToInt32(SqlHelper.Escalar("SELECT Det_Estado FROM Detalle_Orden_Pedido WHERE ID = @lomo", new { lomo })));
                 Ui.Run(() =>
                 {
@@ -255,7 +257,7 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void The_terminal_is_kept_when_only_the_interval_changes()
+        public void The_terminal_and_printer_are_kept_when_only_the_interval_changes()
         {
             int terminal = SqlHelper.Insertar(
                 "INSERT INTO Terminales (Id_Sede, Ter_Descripcion, Id_Almacen, Id_ListaPrecio, Id_Moneda, Id_Cuenta_Banco, Id_TipoVenta, Codigo_TipoVenta, Id_Impresora) " +
@@ -269,7 +271,8 @@ namespace VELRIVEX.Ambrosia.Tests
                     AppConfig.XML_Parameter.Almacen = AppConfig.XML_Parameter.ListaPrecio = AppConfig.XML_Parameter.TipoMoneda = 1;
                     AppConfig.XML_Parameter.TipoModulo = "3";
                     AppConfig.XML_Parameter.Tipo_Impresora = 101;
-                    AppConfig.XML_Parameter.RutaImpresora = "CAJA";
+                    AppConfig.XML_Parameter.RutaImpresora = "COCINA";
+                    AppConfig.XML_Parameter.Tipo_Puerto = 2;
                     AppConfig.XML_Parameter.Intervalo = 15000;
                     SqlHelper.CreateXML_Parametros();
 
@@ -277,9 +280,10 @@ namespace VELRIVEX.Ambrosia.Tests
 
                     AppConfig.XML_Parameter.Terminal = 0;
                     AppConfig.Read_XML_Parameter();
-                    Assert.Equal(new object[] { terminal, "3", "CAJA", 30000 }, new object[]
+                    Assert.Equal(new object[] { terminal, "3", "COCINA", 2, 30000 }, new object[]
                     {
-                        AppConfig.XML_Parameter.Terminal, AppConfig.XML_Parameter.TipoModulo, AppConfig.XML_Parameter.RutaImpresora, AppConfig.XML_Parameter.Intervalo
+                        AppConfig.XML_Parameter.Terminal, AppConfig.XML_Parameter.TipoModulo, AppConfig.XML_Parameter.RutaImpresora,
+                        AppConfig.XML_Parameter.Tipo_Puerto, AppConfig.XML_Parameter.Intervalo
                     });
                 });
             }

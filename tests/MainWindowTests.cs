@@ -264,6 +264,20 @@ namespace VELRIVEX.Ambrosia.Tests
                 Assert.False(identificado);
                 Assert.Contains("Debe agregar al menos un producto al pedido", Ui.Mensajes);
                 Assert.Equal(pedidos, SqlHelper.Escalar("SELECT COUNT(*) FROM Orden_Pedido"));
+
+                // An order without a table whose name is typed and then cancelled.
+                Ui.Limpiar();
+                Ui.Run(() => Agregar(m, "LOMO"));
+                Ui.AlAbrir<Name_Mesa>(f =>
+                {
+                    f.txt_name_mesa.Text = "BARRA";
+                    Ui.Click(f, "btn_cancelar");
+                });
+                Ui.AlAbrir(f => { identificado = true; f.Close(); });
+                Ui.Run(() => Ui.Click(m, "btn_guardar"));
+
+                Assert.False(identificado);
+                Assert.Equal(pedidos, SqlHelper.Escalar("SELECT COUNT(*) FROM Orden_Pedido"));
             }
             finally
             {
@@ -306,6 +320,143 @@ namespace VELRIVEX.Ambrosia.Tests
             {
                 Ui.Run(() => p.Close());
             }
+        }
+
+        [Fact]
+        public void The_product_picked_in_the_search_is_the_row_clicked()
+        {
+            // Listed first for "LOMO", with an ID that holds the digit of LOMO SALTADO's (1).
+            SqlHelper.Ejecutar("INSERT INTO Articulo (ID, Id_Empresa, Art_Codigo, Art_Descripcion, Id_Linea, Id_Impuesto, Id_Tipo_Pedido) " +
+                "VALUES (12, 1, 'P012', 'LOMO A LO POBRE', 1, 1, 1)");
+            MainMenu m = Ui.Run(() => { MainMenu f = new MainMenu(); f.Show(); return f; });
+            try
+            {
+                Ui.AlAbrir(f =>
+                {
+                    Ui.Campo<System.Windows.Forms.Control>(f, "txt_buscar").Text = "LOMO";
+                    DataGridView g = Ui.Campo<DataGridView>(f, "grv_Catalogo");
+                    Celda(g, g.Rows.Cast<DataGridViewRow>().Single(r => "LOMO SALTADO".Equals(r.Cells["col_artculo"].Value)).Index);
+                    Ui.Click(f, "btn_guardar");
+                });
+                Ui.Run(() => Ui.Click(m, "btn_producto"));
+
+                Assert.Equal(new[] { 1 }, Ui.Run(() => Lineas(m).Select(d => d.Id_Articulo).ToArray()));
+            }
+            finally
+            {
+                Ui.Run(() => m.Close());
+                SqlHelper.Ejecutar("DELETE FROM Articulo WHERE ID = 12");
+            }
+        }
+
+        [Fact]
+        public void Each_hand_written_kitchen_comment_is_toggled_on_its_own_row()
+        {
+            MainMenu m = Ui.Run(() => { MainMenu f = new MainMenu(); f.Show(); return f; });
+            try
+            {
+                Ui.AlAbrir<Comentarios_Cocina>(f =>
+                {
+                    Ui.Click(f, "buttonTPV1");
+                    Ui.Click(f, "buttonTPV1");
+                    DataGridView g = Ui.Campo<DataGridView>(f, "dgv_comentarios");
+                    Celda(g, g.Rows.Cast<DataGridViewRow>().Single(r => "POCA SAL".Equals(r.Cells["Coco_Descripcion"].Value)).Index);
+                    Ui.Click(f, "btn_guardar");
+                });
+                foreach (string comentario in new[] { "SIN AJI", "POCA SAL" })
+                {
+                    Ui.AlAbrir<Comentario_Manual>(f =>
+                    {
+                        f.txt_comentario.Text = comentario;
+                        Ui.Click(f, "btn_guardar");
+                    });
+                }
+                Ui.Run(() =>
+                {
+                    Agregar(m, "LOMO");
+                    Linea(m, 0);
+                    Ui.Click(m, "btn_comentario");
+                });
+
+                Assert.Equal("SIN AJI|", Ui.Run(() => Lineas(m)[0].Det_Comentario));
+            }
+            finally
+            {
+                Ui.Run(() => m.Close());
+            }
+        }
+
+        [Fact]
+        public void A_cancelled_quantity_or_price_entry_brings_the_utilities_menu_back()
+        {
+            MainMenu m = Ui.Run(() => { MainMenu f = new MainMenu(); f.Show(); return f; });
+            try
+            {
+                Ui.Run(() => { Agregar(m, "LOMO"); Linea(m, 0); });
+                foreach (string boton in new[] { "btn_cantidad", "btn_precio" })
+                {
+                    bool deVuelta = false;
+                    Ui.AlAbrir<Utilidades>(f =>
+                    {
+                        Ui.Click(f, boton);
+                        deVuelta = f.Visible;
+                        Ui.Click(f, "btn_end");
+                    });
+                    Ui.AlAbrir<Digitar_Utilidad>(f => Ui.Click(f, "btn_cancelar"));
+                    Ui.Run(() => Ui.Click(m, "btn_utilidades"));
+
+                    Assert.True(deVuelta, boton);
+                }
+                Assert.Equal("1|25", Ui.Run(() => Lineas(m)[0].Det_Cantidad + "|" + Lineas(m)[0].Det_Precio));
+            }
+            finally
+            {
+                Ui.Run(() => m.Close());
+            }
+        }
+
+        [Fact]
+        public void A_line_discount_is_cleared_with_zero_and_a_cancelled_edit_leaves_it_as_it_was()
+        {
+            MainMenu m = Ui.Run(() => { MainMenu f = new MainMenu(); f.Show(); return f; });
+            try
+            {
+                Ui.Run(() => { Agregar(m, "LOMO"); Linea(m, 0); });
+                Func<string> descuento = () => Ui.Run(() => Lineas(m)[0].Det_PorDescuento + "|" + Lineas(m)[0].Det_ImpDescuento);
+
+                Descuento(m, "txt_porcentaje", "10", "btn_aceptar");
+                Assert.Equal("10|2.5", descuento());
+                Descuento(m, "txt_importe", "5", "btn_cancelar");
+                Assert.Equal("10|2.5", descuento());
+                Descuento(m, "txt_porcentaje", "0", "btn_aceptar");
+                Assert.Equal("0|0", descuento());
+
+                Descuento(m, "txt_porcentaje", "10", "btn_aceptar");
+                Descuento(m, "txt_importe", "0", "btn_aceptar");
+                Assert.Equal("0|0", descuento());
+            }
+            finally
+            {
+                Ui.Run(() => m.Close());
+            }
+        }
+
+        /// <summary>Abre el descuento de la línea, digita el valor en la caja dada, la valida y pulsa el botón.</summary>
+        private static void Descuento(MainMenu m, string caja, string valor, string boton)
+        {
+            Ui.AlAbrir<Descuento_Item>(d =>
+            {
+                TextBox txt = Ui.Campo<TextBox>(d, caja);
+                txt.Text = valor;
+                Invocar(d, caja + "_Validating", txt, new CancelEventArgs());
+                Ui.Click(d, boton);
+            });
+            Ui.Run(() => Ui.Click(m, "btn_descuento"));
+        }
+
+        private static List<Detalle_Orden_Pedido> Lineas(MainMenu m)
+        {
+            return Ui.Campo<List<Detalle_Orden_Pedido>>(m, "lDetalle");
         }
 
         private static void Privado(string metodo, params object[] argumentos)

@@ -163,15 +163,22 @@ namespace VELRIVEX.Ambrosia.Tests
             Venta(cajero, 12.50);
             Program.Terminales.Ter_CierreTrabajador = 1;
             string reporte = null;
+            string otroTurno = null;
             Abrir(cajero);
             Ui.AlAbrir(f =>
             {
                 reporte = Ui.Campo<RichTextBox>(f, "richTextBox1").Text;
+                Ui.Campo<ComboBox>(f, "cbo_turn").SelectedValue = "2";
+                Pulsar(f, "btn_consultar");
+                otroTurno = Ui.Campo<RichTextBox>(f, "richTextBox1").Text;
                 f.Close();
             });
 
             Ui.Run(() => Pulsar(Boton(Enum_Button_PtoVta.Resumen_Ventas)));
 
+            Assert.Contains("Turno : # T1 - MAÑANA", reporte);
+            Assert.Contains("Turno : # T2 - TARDE", otroTurno);
+            Assert.DoesNotContain("RESUMEN BOLETAS X", otroTurno);
             Assert.Contains("CIERRE PARCIAL (X)", reporte);
             Assert.Contains("RESUMEN BOLETAS X", reporte);
             Assert.Matches(new Regex(@"^Documentos emitidos +2$", RegexOptions.Multiline), reporte.Replace("\r", ""));
@@ -185,6 +192,9 @@ namespace VELRIVEX.Ambrosia.Tests
             Facturacion venta = Venta(cajero, 30.00);
             Venta(cajero, 12.50);
             Business.Facturacion.Anular(Venta(cajero, 7.00).ID);
+            Facturacion credito = Venta(cajero, 9.00);
+            SqlHelper.Ejecutar("UPDATE Facturacion SET Id_CondicionPago = 2 WHERE ID = @ID", new { credito.ID });
+            Business.Facturacion.Anular(credito.ID);
             string[] antes = Impresos();
             string total = null;
             Abrir(cajero);
@@ -204,7 +214,7 @@ namespace VELRIVEX.Ambrosia.Tests
             Assert.Equal("42.50", total);
             Assert.Equal(new[] { Resource.MSG_Imprimir_Documento }, Ui.Mensajes);
             string ticket = Assert.Single(Impresos_Desde(antes));
-            Assert.Contains("B001-" + venta.Vent_Correlativo, ticket);
+            Assert.Matches(new Regex(@"^ *BOLETA *\r?\n *B001-" + venta.Vent_Correlativo, RegexOptions.Multiline), ticket);
             Assert.Contains("F. Duplicado:", ticket);
         }
 
@@ -275,12 +285,22 @@ namespace VELRIVEX.Ambrosia.Tests
             Assert.Contains("REPORTE DE CIERRE DE CAJA", ticket);
             Assert.Contains("Fecha Turno: " + Program.Turno_Dia.Tud_Fecha, ticket);
             Assert.Contains("LOMO SALTADO", ticket);
+
+            // A document type the terminal has no document for: there is no printer to print to.
+            Program.Documentos_Terminal.RemoveAll(d => d.Id_Documento == (int)Enum_Documentos_SUNAT.FACTURA);
+            antes = Impresos();
+            Ui.Run(() => Pulsar(opciones, "btn_factura"));
+            Ui.Run(() => Pulsar(Boton(Enum_Button_PtoVta.Movimientos)));
+            Assert.Equal(new[] { Resource.MSG_Impresora_Vacia }, Ui.Mensajes);
+            Assert.Empty(Impresos_Desde(antes));
         }
 
         [Fact]
         public void A_button_behind_its_password_is_refused_on_a_wrong_one_and_opens_on_the_right_one()
         {
-            SqlHelper.Ejecutar("UPDATE Botones SET Clave = '1590' WHERE ID = 2");
+            // The ARQUEO button (action 2) stored under another id.
+            SqlHelper.Ejecutar("UPDATE Botones SET ID = 20, Clave = '1590' WHERE ID = 2");
+            SqlHelper.Ejecutar("UPDATE Botones_Terminal SET Id_Boton = 20 WHERE Id_Boton = 2");
             try
             {
                 Abrir();
@@ -323,7 +343,8 @@ namespace VELRIVEX.Ambrosia.Tests
             }
             finally
             {
-                SqlHelper.Ejecutar("UPDATE Botones SET Clave = '' WHERE ID = 2");
+                SqlHelper.Ejecutar("UPDATE Botones SET ID = 2, Clave = '' WHERE ID = 20");
+                SqlHelper.Ejecutar("UPDATE Botones_Terminal SET Id_Boton = 2 WHERE Id_Boton = 20");
             }
         }
 
@@ -331,11 +352,16 @@ namespace VELRIVEX.Ambrosia.Tests
         public void A_hot_key_runs_its_button()
         {
             Abrir();
+            List<Type> abiertas = new List<Type>();
+            Ui.AlAbrir(f => { abiertas.Add(f.GetType()); f.Close(); });
+            Ui.AlAbrir(f => { abiertas.Add(f.GetType()); Pulsar(f, "btn_cancelar"); });
 
             Ui.Run(() => typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(opciones, new object[] { new KeyEventArgs(Keys.F1) }));
 
-            Assert.Equal(new[] { Resource.MSG_Cerrar_Turno, Resource.MSG_Visualizar_Reporte }, Ui.Mensajes);
+            Assert.Equal(new[] { Resource.MSG_Cerrar_Turno, Resource.MSG_Visualizar_Reporte, Resource.MSG_Cerrar_Turno_Activo }, Ui.Mensajes);
+            Assert.Equal(new[] { typeof(V1._5.PV.Cierre_Turno), typeof(V1._5.PV.Deposito) }, abiertas);
+            Assert.NotNull(Business.Facturacion.Consultar_Turno_Dia(1));
         }
     }
 }

@@ -66,6 +66,19 @@ namespace VELRIVEX.Ambrosia.Tests
                     Assert.Equal(new[] { Caja.Confirmar }, Ui.Mensajes);
                     Assert.Single(Caja.Ventas(pedido));
                     Assert.Equal(new object[] { "20100000001", 0 }, hub.Invocations.Single(i => i.Method == "SendOrder").Arguments);
+
+                    // The hub goes away after the screen connected: the stored sale is still printed
+                    // and the screen cleared, so it can't be stored twice.
+                    int otro = Caja.Pedido();
+                    Cobrar segundo = Caja.Abrir(otro);
+                    hub.Dispose();
+                    Caja.Pagar(segundo, 1, "60.00");
+                    Caja.Cobrar(segundo);
+
+                    Caja.Esperar(() => Ui.Run(() => segundo.IsDisposed));
+                    Assert.Equal(3, Ui.Mensajes.Count);
+                    Assert.Single(Caja.Ventas(otro));
+                    Assert.Equal(2, Caja.Tickets().Length);
                 }
                 finally
                 {

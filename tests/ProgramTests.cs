@@ -49,16 +49,20 @@ namespace VELRIVEX.Ambrosia.Tests
         }
 
         [Fact]
-        public void A_first_run_copies_appconfig_ini_into_AppSite_and_marks_the_ini_done()
+        public void A_first_run_copies_appconfig_ini_into_AppSite_marks_the_ini_done_and_starts_with_its_settings()
         {
             string ini = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "appconfig.ini");
             string appsite = File.ReadAllText(AppSite.FilePath);
             string respaldo = Path.Combine(Path.GetTempPath(), "respaldo_ambrosia");
             File.WriteAllLines(ini, new[] { "[System]", "FirstRun=1", "Language=en-US", "BakDBPath=" + respaldo, "TypeLicence=2",
                 "ConnectionString=Server=127.0.0.1;Database=Ambrosia" });
+            System.Globalization.CultureInfo cultura = Ui.Run(() => System.Threading.Thread.CurrentThread.CurrentUICulture);
             try
             {
-                Privado("InitSys");
+                // The start as Main runs it, up to the login, which is cancelled.
+                Ui.AlAbrir<Login>(f => Ui.Click(f, "btn_cancelar"));
+                Assert.True(Saliendo(() => Privado("Main")));
+                Assert.Equal("en-US", Globales.sLanguage);
 
                 AppSite.Instance.load();
                 Assert.Equal(respaldo, AppSite.Instance.GetNodeValueByName("BakDBPath"));
@@ -72,6 +76,7 @@ namespace VELRIVEX.Ambrosia.Tests
             {
                 File.Delete(ini);
                 File.WriteAllText(AppSite.FilePath, appsite);
+                Ui.Run(() => System.Threading.Thread.CurrentThread.CurrentUICulture = cultura);
                 TestDb.Configurar();
             }
         }

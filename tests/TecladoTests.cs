@@ -1,4 +1,6 @@
+using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using VELRIVEX.Ambrosia.V1._5.SB;
@@ -38,6 +40,23 @@ namespace VELRIVEX.Ambrosia.Tests
             {
                 Ui.Run(() => prompt.Close());
                 foreach (Process p in Teclados()) p.Kill();
+            }
+
+            // Without the keyboard program the password window says so and goes on.
+            string osk = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "osk.exe");
+            File.Move(osk, osk + ".aparte");
+            Ui.Limpiar();
+            Clave_Operacion clave = Ui.Run(() => { Clave_Operacion f = new Clave_Operacion(); f.Show(); return f; });
+            try
+            {
+                Ui.Run(() => Ui.Click(clave, "btn_teclado"));
+                Assert.Single(Ui.Mensajes);
+                Assert.Empty(Teclados());
+            }
+            finally
+            {
+                File.Move(osk + ".aparte", osk);
+                Ui.Run(() => clave.Close());
             }
         }
     }

@@ -178,8 +178,10 @@ namespace VELRIVEX.Ambrosia.V1._5
             {
                 using (SB.Name_Mesa f = new SB.Name_Mesa { pnlTitle = { Caption = "NOMBRE DEL PEDIDO" } })
                 {
-                    f.ShowDialog(this);
-                    sNombre = f.txt_name_mesa.Text.Trim();
+                    if (f.ShowDialog(this) == DialogResult.OK)
+                    {
+                        sNombre = f.txt_name_mesa.Text.Trim();
+                    }
                 }
                 if (sNombre.Length == 0)
                 {

@@ -192,7 +192,6 @@ namespace VELRIVEX.Ambrosia.V1._5
             DevExpress.Skins.SkinManager.EnableFormSkins();
             DevExpress.UserSkins.BonusSkins.Register();
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle("DevExpress Style");
-            Load_Initial_Settings();
             #endregion            
 
             #region Verificar
@@ -202,6 +201,7 @@ namespace VELRIVEX.Ambrosia.V1._5
                 {
                     #region Inicio De Sistema
                     InitSys();
+                    Load_Initial_Settings();
                     Load_Cuenta();
                     #endregion
                 }
@@ -245,6 +245,8 @@ namespace VELRIVEX.Ambrosia.V1._5
                     notifyIcon.ShowBalloonTip(8);
 
                     Globales.LaunchCommandLineApp("VELRIVEX.Ambrosia.Update.exe");
+                    notifyIcon.Icon.Dispose();
+                    notifyIcon.Dispose();
                 }
                 else
                 {

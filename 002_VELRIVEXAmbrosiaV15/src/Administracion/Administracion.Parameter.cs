@@ -82,9 +82,6 @@ namespace VELRIVEX.Ambrosia.V1._5.Administracion
             if (Globales.ToNullInt32(cbo_tipo__impresora.SelectedValue) == 101)
             {
                 Utils.Controls.LoadComboAll<Puertos>(cbo_impresora, Business.Puertos.Consultar(new Puertos { ID = 0, Pue_NomPuerto = "" }), "ID", "Pue_NomPuerto");
-                // Runs the port handler by hand so XML_Parameter.Tipo_Puerto matches the initial
-                // selection without the user picking again.
-                cbo_impresora_SelectionChangeCommitted(sender, EventArgs.Empty);
             }
             else
             {
@@ -101,6 +98,9 @@ namespace VELRIVEX.Ambrosia.V1._5.Administracion
             // This must come after cbo_impresora is filled. In a DropDownList combo, text only
             // takes effect when it matches an item already in the list.
             cbo_impresora.Text = XML_Parameter.RutaImpresora;                       
+            // Runs the port handler by hand so XML_Parameter.Tipo_Puerto matches the restored
+            // printer without the user picking again.
+            cbo_impresora_SelectionChangeCommitted(sender, EventArgs.Empty);
             chk_directo.Checked = XML_Parameter.Impresion_Directa;
             chk_pregunta.Checked = XML_Parameter.Pregunta_Impresion;
             // The file keeps the interval in milliseconds and the box shows whole seconds. For

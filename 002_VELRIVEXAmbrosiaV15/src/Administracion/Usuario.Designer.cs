@@ -123,7 +123,7 @@ namespace VELRIVEX.Ambrosia.V1._5.Administracion
             this.txtLogin.NroDecimales = 0;
             this.txtLogin.Obligatorio = true;
             this.txtLogin.Size = new System.Drawing.Size(151, 21);
-            this.txtLogin.TabIndex = 11;
+            this.txtLogin.TabIndex = 3;
             this.txtLogin.Tipo = VELRIVEX.Controles.TxtMaestro.EnumTipo.Texto;
             // 
             // txtClave

@@ -96,7 +96,7 @@ namespace VELRIVEX.Ambrosia.V1._5.PV
             oTicket.lineasIgual();
             oTicket.TextoCentro("CIERRE PARCIAL (X)", false, true);
             oTicket.NewLine();
-            oTicket.TextoExtremos(string.Format("Fecha : {0}", dtp_fecha.Value.ToShortDateString()), string.Format("Turno : # {0}", Program.Turno_Dia.Tur_Codigo));
+            oTicket.TextoExtremos(string.Format("Fecha : {0}", dtp_fecha.Value.ToShortDateString()), string.Format("Turno : # {0}", cbo_turn.Text));
             oTicket.TextoExtremos(string.Format("Serie : {0}", sSerieDocumento), string.Format("Hora : {0}", DateTime.Now.ToString("HH:mm:ss")));
             oTicket.NewLine();
 

@@ -73,9 +73,9 @@ namespace VELRIVEX.Ambrosia.V1._5.PV
             // note of 20.00 give 110.00.
             double soles = _l.FindAll(p => p.Id_CondicionPago != 2 && p.Id_Estado != 51 && p.Id_Documento != 4).Sum(p => p.Vent_Total);
             double nota_credito = _l.FindAll(p => p.Id_Estado != 51 && p.Id_Documento == 4).Sum(p => p.Vent_Total);
-            // Credit rows are summed with no state or document filter, so an inactive credit row
-            // or a credit note paid on credit is still counted here.
-            double credito = _l.FindAll(p => p.Id_CondicionPago == 2).Sum(p => p.Vent_Total);
+            // Credit rows leave out inactive rows and credit notes too; active notes are only
+            // subtracted, whatever their payment condition.
+            double credito = _l.FindAll(p => p.Id_CondicionPago == 2 && p.Id_Estado != 51 && p.Id_Documento != 4).Sum(p => p.Vent_Total);
             lbl_total.Text = ((soles + credito) - nota_credito).ToString("N2");
         }
 
@@ -105,9 +105,10 @@ namespace VELRIVEX.Ambrosia.V1._5.PV
                 Documentos_Terminal doc = Program.Documentos_Terminal.Find(p => p.Id_Documento == Program.Id_Documento_Venta);
                 if (doc != null)
                 {
-                    // The row's series plus a trailing space is used both as the heading and as
-                    // the prefix of the series-number line.
-                    string sDocumento = Convert.ToString(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Vent_Serie")) + " ";
+                    // The name of the row's document type (the sale type's when the terminal does
+                    // not list it) plus a trailing space is used both as the heading and as the
+                    // prefix of the series-number line.
+                    string sDocumento = (Program.Documentos_Terminal.Find(p => p.Id_Documento == _facturacion.Id_Documento) ?? doc).Doc_Abreviado + " ";
                     var printer = new Ticket(Program.Terminales.Impresora.Tipo_Impresora.ID, doc.Ser_RutaImpresora, doc.Id_Tipo_Puerto);
                     // Which layout is printed depends on the terminal's sale document type, not on
                     // the type of the selected row.

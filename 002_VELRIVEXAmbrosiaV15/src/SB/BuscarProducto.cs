@@ -85,19 +85,29 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     Wow64RedirectionDisabled = Wow64DisableWow64FsRedirection(ref ptr);
                 }
 
-                using (System.Diagnostics.Process proceso = new System.Diagnostics.Process())
+                try
                 {
-                    proceso.StartInfo.FileName = OnScreenKeyboadApplication;
-                    proceso.Start();
+                    using (System.Diagnostics.Process proceso = new System.Diagnostics.Process())
+                    {
+                        proceso.StartInfo.FileName = OnScreenKeyboadApplication;
+                        proceso.Start();
+                    }
                 }
-
-                //Revert Wow64 FS Redirection
-                if (Environment.Is64BitOperatingSystem)
+                catch (System.ComponentModel.Win32Exception ex)
                 {
-                    // Revert only when the disable call succeeded. Redirection is per thread, so
-                    // the revert should follow the start directly.
-                    if (Wow64RedirectionDisabled)
-                        Wow64RevertWow64FsRedirection(ptr);
+                    // The keyboard could not be started (not found, or refused).
+                    SysDialogs.ShowErrorMessage(ex.Message);
+                }
+                finally
+                {
+                    //Revert Wow64 FS Redirection
+                    if (Environment.Is64BitOperatingSystem)
+                    {
+                        // Revert only when the disable call succeeded. Redirection is per thread, so
+                        // the revert should follow the start directly.
+                        if (Wow64RedirectionDisabled)
+                            Wow64RevertWow64FsRedirection(ptr);
+                    }
                 }
             }
             else
@@ -133,12 +143,11 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             if (this.grv_Catalogo.SelectedRows.Count == 0)
                 return;
             DataTable _FiltroCatalogo;
-            // This is a case-insensitive substring match on ID. For example, a selected ID of 1
-            // also matches 12. mID takes the first match in table order.
+            // The selected ID is matched whole, so a selected ID of 1 does not match 12.
             _FiltroCatalogo = this.listCatalogo.AsEnumerable()
                                           .Where(dr => dr["ID"
-                                                    ].ToString().IndexOf(Convert.ToString(this.grv_Catalogo.SelectedRows[0].Cells["col_id"].Value),
-                                          StringComparison.InvariantCultureIgnoreCase) >= 0)
+                                                    ].ToString().Equals(Convert.ToString(this.grv_Catalogo.SelectedRows[0].Cells["col_id"].Value),
+                                          StringComparison.InvariantCultureIgnoreCase))
                                           .CopyToDataTable();
             if (_FiltroCatalogo.Rows.Count > 0)
             {

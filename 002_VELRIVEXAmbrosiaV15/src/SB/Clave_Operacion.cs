@@ -70,18 +70,29 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     blnOk = Wow64DisableWow64FsRedirection(ref ptrValue);
                 }
                 // Disposing only releases this Process object; the keyboard keeps running.
-                using (var process = new Process())
+                try
                 {
-                    process.StartInfo.FileName = OnScreenKeyboadApplication;
-                    process.Start();
-                }
-                if (Environment.Is64BitOperatingSystem)
-                {
-                    // Redirection is reverted only if disabling it succeeded, since ptrValue holds
-                    // nothing useful otherwise.
-                    if (blnOk)
+                    using (var process = new Process())
                     {
-                        Wow64RevertWow64FsRedirection(ptrValue);
+                        process.StartInfo.FileName = OnScreenKeyboadApplication;
+                        process.Start();
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception ex)
+                {
+                    // The keyboard could not be started (not found, or refused).
+                    SysDialogs.ShowErrorMessage(ex.Message);
+                }
+                finally
+                {
+                    if (Environment.Is64BitOperatingSystem)
+                    {
+                        // Redirection is reverted only if disabling it succeeded, since ptrValue holds
+                        // nothing useful otherwise.
+                        if (blnOk)
+                        {
+                            Wow64RevertWow64FsRedirection(ptrValue);
+                        }
                     }
                 }
             }

@@ -53,17 +53,27 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     isDisabled = Wow64DisableWow64FsRedirection(ref wow64Value);
                 }
 
-                using (var p = new Process())
+                try
                 {
-                    p.StartInfo.FileName = this.OnScreenKeyboadApplication;
-                    p.Start();
+                    using (var p = new Process())
+                    {
+                        p.StartInfo.FileName = this.OnScreenKeyboadApplication;
+                        p.Start();
+                    }
                 }
-
-                // Revert only when disabling succeeded; wow64Value is the token the disable call
-                // filled in, and leaving redirection off affects later file access on this thread.
-                if (Environment.Is64BitOperatingSystem)
-                    if (isDisabled)
-                        Wow64RevertWow64FsRedirection(wow64Value);
+                catch (System.ComponentModel.Win32Exception ex)
+                {
+                    // The keyboard could not be started (not found, or refused).
+                    VELRIVEX.Utils.SysDialogs.ShowErrorMessage(ex.Message);
+                }
+                finally
+                {
+                    // Revert only when disabling succeeded; wow64Value is the token the disable call
+                    // filled in, and leaving redirection off affects later file access on this thread.
+                    if (Environment.Is64BitOperatingSystem)
+                        if (isDisabled)
+                            Wow64RevertWow64FsRedirection(wow64Value);
+                }
             }
             else
                 SendMessage(process.MainWindowHandle, WM_SYSCOMMAND, new IntPtr(SC_RESTORE), new IntPtr(0));

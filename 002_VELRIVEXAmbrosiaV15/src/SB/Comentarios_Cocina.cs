@@ -107,17 +107,17 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         private void dgv_comentarios_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             if (dgv_comentarios.SelectedRows.Count <= 0) return;
-            // Custom comments added in CheckComentarios have no ID set, so rows sharing the
-            // default ID resolve to the first such entry in the list.
-            Comentario_Cocina comentario_Cocina = predeterminado.Find(p => p.ID == Globales.ToNullInt32(dgv_comentarios.SelectedRows[0].Cells["ID"].Value));
+            // The comment is the row's own item, since custom comments added in
+            // CheckComentarios have no ID set and share the default one.
+            Comentario_Cocina comentario_Cocina = (Comentario_Cocina)dgv_comentarios.SelectedRows[0].DataBoundItem;
 
             if (comentario_Cocina.Checked == true)
             {
-                predeterminado.Find(p => p.ID == comentario_Cocina.ID).Checked = false;
+                comentario_Cocina.Checked = false;
             }
             else
             {
-                predeterminado.Find(p => p.ID == comentario_Cocina.ID).Checked = true;
+                comentario_Cocina.Checked = true;
             }
             Array_Comentario = ComentariosChecked();
 

@@ -172,7 +172,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
 
                 double descuentoXunidad = obj.Det_Precio_SinIGV - precioSinIGV;
 
-                double porcentajeDescuadro = (descuentoXunidad * 100) / (obj.Det_Precio_SinIGV * obj.Det_Cantidad);
+                double porcentajeDescuadro = (descuentoXunidad * 100) / obj.Det_Precio_SinIGV;
 
                 lst_detalle.Find(p => p.ID == dgv_articulos.Rows[e.RowIndex].Cells["col_id"].Value.ToNullInt32()).Det_Descuento = descuentoXunidad;
 
@@ -223,7 +223,8 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 TextBox tb = e.Control as TextBox;
                 if (tb != null)
                 {
-                    //Add subscription to the KeyPress event
+                    //Add subscription to the KeyPress event (the editing box is reused, so once)
+                    tb.KeyPress -= new KeyPressEventHandler(Column4_KeyPress);
                     tb.KeyPress += new KeyPressEventHandler(Column4_KeyPress);
                 }
             }

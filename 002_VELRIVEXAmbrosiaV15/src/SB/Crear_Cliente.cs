@@ -124,13 +124,13 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 list_Anexos = new List<Anexos>();
             }
 
-            list_Anexos.Add(oe_anexo);
-
             // ReturnValue still holds the id from Insertar or Actualizar here, so this decides
             // success for the client record only. Inside the loop it is overwritten by each
             // address save, and the last address result is what the caller sees.
             if (ReturnValue != 0)
             {
+                // Added only once the client is saved, so a failed save adds nothing to retry.
+                list_Anexos.Add(oe_anexo);
                 if (list_Anexos != null && list_Anexos.Count > 0)
                 { 
                     foreach (VELRIVEX.Entities.Ventas.Anexos oe_anexos_tmp in list_Anexos)
@@ -183,16 +183,26 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 if (Environment.Is64BitOperatingSystem)
                     revert = Wow64DisableWow64FsRedirection(ref wow64Value);
 
-                using (var p = new System.Diagnostics.Process())
+                try
                 {
-                    p.StartInfo.FileName = this.OnScreenKeyboadApplication;
-                    p.Start();
+                    using (var p = new System.Diagnostics.Process())
+                    {
+                        p.StartInfo.FileName = this.OnScreenKeyboadApplication;
+                        p.Start();
+                    }
                 }
-
-                // Redirection is restored only if it was actually disabled, because wow64Value is
-                // meaningful only after a successful disable.
-                if (Environment.Is64BitOperatingSystem && revert == true)
-                    Wow64RevertWow64FsRedirection(wow64Value);
+                catch (System.ComponentModel.Win32Exception ex)
+                {
+                    // The keyboard could not be started (not found, or refused).
+                    SysDialogs.ShowErrorMessage(ex.Message);
+                }
+                finally
+                {
+                    // Redirection is restored only if it was actually disabled, because wow64Value is
+                    // meaningful only after a successful disable.
+                    if (Environment.Is64BitOperatingSystem && revert == true)
+                        Wow64RevertWow64FsRedirection(wow64Value);
+                }
             }
             else
             {
@@ -257,6 +267,8 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             {
                 this.cbo_tipo_documento.SelectedValue = code_doc;
             }
+            // The handler gives the final type its length limit and labels.
+            cbo_tipo_documento_SelectionChangeCommitted(null, null);
 
             // The lookup runs only after the type and number are final, because it reads both and
             // requires the number to fill MaxLength.

@@ -42,8 +42,8 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         {
             try
             {
-                // A failed refresh leaves the screen as it was and waits for the next tick.
-                // ItemList_with_images catches its own exceptions too.
+                // A failed refresh waits for the next tick. ItemList_with_images catches and
+                // shows its own exceptions too.
                 ItemList_with_images();
             }
             catch  
@@ -59,8 +59,10 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             // the timer starts again.
             tmr_refres.Stop();
 
-            KD_dialog cusdialog = new KD_dialog(button.Tag as DataView);
-            cusdialog.ShowDialog();
+            using (KD_dialog cusdialog = new KD_dialog(button.Tag as DataView))
+            {
+                cusdialog.ShowDialog();
+            }
 
             ItemList_with_images();
             tmr_refres.Start();
@@ -69,7 +71,13 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         public void ItemList_with_images()
         {
             // Clearing removes the old tiles before the query runs. If the query then fails, the
-            // panel stays empty until a later refresh succeeds.
+            // panel stays empty and the error is shown until a later refresh succeeds. The old
+            // tiles and their fonts are released, not only removed.
+            foreach (Button tile in flowLayoutPanelItemList.Controls.OfType<Button>().ToList())
+            {
+                tile.Font.Dispose();
+                tile.Dispose();
+            }
             flowLayoutPanelItemList.Controls.Clear();
                 try 
 	        {	        
@@ -95,7 +103,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     toolTip1.SetToolTip(btn, "Press click to serve complete");
                     btn.Size = new System.Drawing.Size(205, 360);
                     
-                    btn.Text.PadRight(5);
+                    btn.Text = btn.Text.PadRight(5);
 
                     string itemInOrdenList ="";
 
@@ -125,9 +133,12 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     length++;
                 }
 	        }
-	        catch (Exception)
+	        catch (Exception ex)
 	        {
-		        
+                // The refresh timer waits while the error is on screen, so errors do not pile up.
+                tmr_refres.Stop();
+                SysDialogs_OP.ShowErrorMessage(ex.Message);
+                tmr_refres.Start();
 	        }
 	    
         }

@@ -28,9 +28,10 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.flowLayoutPanelItemList = new System.Windows.Forms.FlowLayoutPanel();
-            this.tmr_refres = new System.Windows.Forms.Timer();
-            this.toolTip1 = new System.Windows.Forms.ToolTip();
+            this.tmr_refres = new System.Windows.Forms.Timer(this.components);
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.SuspendLayout();
             // 
             // flowLayoutPanelItemList

@@ -23,13 +23,14 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         }
 
         /// <summary>
-        /// Names of only spaces are refused. No DialogResult is set, so callers read txt_name_mesa
-        /// after the dialog closes.
+        /// Names of only spaces are refused. A saved name closes with OK, so callers read
+        /// txt_name_mesa only then.
         /// </summary>
         private void btn_guardar_Click(object sender, EventArgs e)
         {
             if (txt_name_mesa.Text.Trim().Length > 0)
             {
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else

@@ -76,9 +76,9 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 // "f5" and "Cerrar" become "F5 - Cerrar", so the key that Opciones_KeyDown matches
                 // is visible on the button.
                 Utc_Button_PtoVta.Text = OBJ.Tecla != string.Empty ? OBJ.Tecla.ToUpper() + " - " + OBJ.Descripcion : OBJ.Descripcion;
-                // Tag carries the action code. Button_Clicked matches it against the button's ID
-                // to find its password, and unboxes it to Enum_Button_PtoVta, so it must hold a
-                // boxed int or that enum.
+                // Tag carries the action code. Button_Clicked matches it against the stored
+                // buttons' action codes to find its password, and unboxes it to
+                // Enum_Button_PtoVta, so it must hold a boxed int or that enum.
                 Utc_Button_PtoVta.Tag = OBJ.Tag;
                 Utc_Button_PtoVta.Visible = OBJ.Visible == 1 ? true : false;
                 Utc_Button_PtoVta.Location = new System.Drawing.Point(LX + 1, LY);
@@ -144,7 +144,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             VELRIVEX.Entities.Sistema.Botones oBtn = VELRIVEX.Business.Botones.Consultar_Button_By_Terminal(Program.Terminales.ID, Globales.sLanguage).
                 Find(delegate(VELRIVEX.Entities.Sistema.Botones p)
                 {
-                    return p.ID == Globales.ToNullInt32(oButtonX.Tag);
+                    return p.Tag == Globales.ToNullInt32(oButtonX.Tag);
 
                 });
             // A button whose password is empty or all spaces runs without a prompt. Otherwise the
@@ -196,10 +196,9 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     {
                         if (btn.Tecla.ToString().ToUpper() == e.KeyCode.ToString().ToUpper())
                         {
-                            // A key press goes through Button_Events, not Button_Clicked, so it
-                            // uses that method's own password check and its own closing-shift
-                            // prompts.
-                            Button_Events(Utc_Button_PtoVta, null);
+                            // A key press runs the button as a click does, password check
+                            // included.
+                            Button_Clicked(Utc_Button_PtoVta, null);
                         }
                     }
                 }
@@ -217,7 +216,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             VELRIVEX.Entities.Sistema.Botones oBtn = VELRIVEX.Business.Botones.Consultar_Button_By_Terminal(Program.Terminales.ID, Globales.sLanguage).
                 Find(delegate(VELRIVEX.Entities.Sistema.Botones p)
                 {
-                    return p.ID == Globales.ToNullInt32(oButtonX.Tag);
+                    return p.Tag == Globales.ToNullInt32(oButtonX.Tag);
 
                 });
             // A button whose password is empty or all spaces runs without a prompt. Otherwise the
@@ -393,7 +392,8 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
 
         /// <summary>
         /// This prints the cash-closing report of sales and stock for the current shift. The ticket
-        /// is built before the printer path is checked, and only an empty path stops the printing.
+        /// is built before the printer path is checked. A type with no terminal document, or an
+        /// empty path, stops the printing.
         /// </summary>
         private void Consultar_Movimientos()
         {
@@ -403,6 +403,12 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 return p.Id_Documento == Program.Id_Documento_Venta;
             }
     );
+            // Without a terminal document for the selected type there is no printer to print to.
+            if (oDoc_Terminal == null)
+            {
+                SysDialogs_OP.ShowWarningMessage(Resource.MSG_Impresora_Vacia);
+                return;
+            }
 
             tic = new VELRIVEX.Utils.Imprimir.Ticket(Program.Terminales.Impresora.Tipo_Impresora.ID,
                     oDoc_Terminal.Ser_RutaImpresora, oDoc_Terminal.Id_Tipo_Puerto);
@@ -420,7 +426,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             tic.TextoExtremos(string.Format("Fecha Turno: {0}", Program.Turno_Dia.Tud_Fecha),
                 string.Format("Turno : # {0}", Program.Turno_Dia.Tur_Codigo));
 
-            tic.TextoExtremos(string.Format("F. Emisión : {0}", Environment.MachineName),
+            tic.TextoExtremos(string.Format("F. Emisión : {0}", DateTime.Now.ToString("dd/MM/yyyy")),
                 string.Format("Hora : {0}", DateTime.Now.ToString("HH:mm:ss")));
 
             tic.NewLine();
@@ -618,6 +624,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.pnl_button = new System.Windows.Forms.Panel();
             this.simpleButton4 = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton3 = new DevExpress.XtraEditors.SimpleButton();
@@ -628,7 +635,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             this.btn_factura = new DevExpress.XtraEditors.SimpleButton();
             this.btn_ticket = new DevExpress.XtraEditors.SimpleButton();
             this.btn_update = new DevExpress.XtraEditors.SimpleButton();
-            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon();
+            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.pnl_button.SuspendLayout();
             this.SuspendLayout();
             // 

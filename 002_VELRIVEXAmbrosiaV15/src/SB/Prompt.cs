@@ -68,22 +68,32 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 if (Environment.Is64BitOperatingSystem)
                     wow64Flag = Wow64DisableWow64FsRedirection(ref wow64Value); // Both functions return false on failure
 
-                // Launches by bare file name, so the system path search resolves it while
-                // redirection is off.
-                using (Process process2 = new Process())
+                try
                 {
-                    process2.StartInfo.FileName = OnScreenKeyboadApplication;
+                    // Launches by bare file name, so the system path search resolves it while
+                    // redirection is off.
+                    using (Process process2 = new Process())
+                    {
+                        process2.StartInfo.FileName = OnScreenKeyboadApplication;
 
-                    process2.Start();
+                        process2.Start();
+                    }
                 }
-
-                // If on a 64-bit OS return back to the previous redirect state
-                if (Environment.Is64BitOperatingSystem)
+                catch (System.ComponentModel.Win32Exception ex)
                 {
-                    // Reverts only if the disable call succeeded, since a failed disable leaves no
-                    // state to restore.
-                    if (wow64Flag)
-                        Wow64RevertWow64FsRedirection(wow64Value);
+                    // The keyboard could not be started (not found, or refused).
+                    VELRIVEX.Utils.SysDialogs_OP.ShowErrorMessage(ex.Message);
+                }
+                finally
+                {
+                    // If on a 64-bit OS return back to the previous redirect state
+                    if (Environment.Is64BitOperatingSystem)
+                    {
+                        // Reverts only if the disable call succeeded, since a failed disable leaves no
+                        // state to restore.
+                        if (wow64Flag)
+                            Wow64RevertWow64FsRedirection(wow64Value);
+                    }
                 }
             }
             else

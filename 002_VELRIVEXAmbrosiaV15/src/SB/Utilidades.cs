@@ -59,7 +59,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         {
             utilidad = Enum_Utilidades.Precio;
             // The menu is hidden before the entry dialog opens, so only one of the two is on
-            // screen at a time. On OK the menu then closes itself.
+            // screen at a time. On OK the menu then closes itself; on cancel it shows again.
             Hide();
             using (Digitar_Utilidad frm = new Digitar_Utilidad())
             {
@@ -79,8 +79,9 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 {
                     // Cancelling the dialog resets the selection to Nada, so a caller reading
                     // utilidad never sees Precio without a new price having been written. The menu
-                    // stays hidden in this case.
+                    // shows again for another choice.
                     utilidad = Enum_Utilidades.Nada;
+                    Show();
                 }
             }
         }
@@ -106,6 +107,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 else
                 {
                     utilidad = Enum_Utilidades.Nada;
+                    Show();
                 }
             }
         }

@@ -143,6 +143,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
 
         private void btn_bak_Click(object sender, EventArgs e)
         {
+            txt_result.Focus();
             SendKeys.Send("{BACKSPACE}");
         }
 
@@ -287,9 +288,11 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
         private void btn_cobrar_Click(object sender, EventArgs e)
         {
             decimal total = Globales.ToNullDecimal(lbl_total.Text);
-            // Counts only local-currency payments net of change. Unless the sale is divided, any
+            // Counts local-currency payments net of change, and method 16 payments in another
+            // currency at the sale rate, as Calculate_Charge does. Unless the sale is divided, any
             // shortfall blocks saving.
-            decimal credito = list_FormaPago.Where(p => p.Id_Moneda == Globales.i_Moneda).Sum(p => p.FP_Monto - p.FP_Vuelto);
+            decimal credito = list_FormaPago.Where(p => p.Id_Moneda == Globales.i_Moneda).Sum(p => p.FP_Monto - p.FP_Vuelto)
+                + list_FormaPago.Where(p => p.Id_Moneda != Globales.i_Moneda && p.Id_Condicion == 16).Sum(p => p.FP_Monto) * Program.Tipo_Cambio_Venta;
             if (total - credito > 0 && !isDivided)
             {
                 SysDialogs_OP.ShowWarningMessage(Resource.MSG_Revisar_Montos);
@@ -519,12 +522,13 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
         private bool Verificar_Cliente()
         {
             // Only when the terminal requires registration, the receipt is not a ticket, and no
-            // customer id is attached yet. The lookup uses DNI for a boleta and RUC otherwise.
+            // customer id is attached yet. The lookup uses RUC for a number of RUC length and DNI
+            // otherwise, the type the new customer would be registered with.
             if (Program.Terminales.Ter_RCliente == 1 && Program.Id_Documento_Venta != Globales.gId_Ticket
                         && txt_nro_documento.Tag == null)
             {
                 if (
-                    !Clientes.Existe(Program.Id_Documento_Venta == Globales.gId_Boleta
+                    !Clientes.Existe(txt_nro_documento.Text.Trim().Length < Globales.gDigitosRUC
                         ? Globales.ToNullInt32(General.Tipo_Documento.DNI)
                         : Globales.ToNullInt32(General.Tipo_Documento.RUC),
                         txt_nro_documento.Text.Trim()))

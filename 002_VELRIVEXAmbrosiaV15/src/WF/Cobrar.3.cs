@@ -344,10 +344,10 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                               select p.Det_SubTotal).Sum();
                 #endregion Calcular Gratuitas
                 #region Calcular BOLSAS DE PLASTICO
-                // The bag tax adds up every article line, selected or not, and free lines too. The
-                // other buckets count only selected lines.
+                // The bag tax adds up the selected article lines, free lines too, so in split mode
+                // it covers just the current bill like the other buckets.
                 dBolsas = (from p in list_Detalle
-                           where p.Id_Articulo != 0
+                           where p.Det_Seleccion && p.Id_Articulo != 0
                            select p.Total_ICBPer).Sum();
                 #endregion Calcular BOLSAS DE PLASTICO
                 #region Calcular Impuestos
@@ -379,7 +379,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                         if (dGravada == 0)
                             dVariacion = dDescuentoAux;
                         else
-                            dVariacion = dDescuentoAux / (1 + Globales.Porcentaje_Impuesto / 100.00) - dGravada * (1 + Globales.Porcentaje_Impuesto / 100.00);
+                            dVariacion = dDescuentoAux / (1 + Globales.Porcentaje_Impuesto / 100.00) - dGravada;
                         dGravada = 0;
                         dexonerada -= dVariacion;
                     }
@@ -501,17 +501,27 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                 if (Environment.Is64BitOperatingSystem)
                     successfull = Wow64DisableWow64FsRedirection(ref oldRedirValue);
 
-                // The Process object is disposed right after Start. The keyboard keeps running on
-                // its own.
-                using (Process OnlyForLoading = new Process())
+                try
                 {
-                    OnlyForLoading.StartInfo.FileName = OnScreenKeyboadApplication;
-                    OnlyForLoading.Start();
+                    // The Process object is disposed right after Start. The keyboard keeps running on
+                    // its own.
+                    using (Process OnlyForLoading = new Process())
+                    {
+                        OnlyForLoading.StartInfo.FileName = OnScreenKeyboadApplication;
+                        OnlyForLoading.Start();
+                    }
                 }
-
-                if (Environment.Is64BitOperatingSystem)
-                    if (successfull)
-                        Wow64RevertWow64FsRedirection(oldRedirValue);
+                catch (System.ComponentModel.Win32Exception ex)
+                {
+                    // The keyboard could not be started (not found, or refused).
+                    SysDialogs_OP.ShowErrorMessage(ex.Message);
+                }
+                finally
+                {
+                    if (Environment.Is64BitOperatingSystem)
+                        if (successfull)
+                            Wow64RevertWow64FsRedirection(oldRedirValue);
+                }
             }
             else
                 SendMessage(Proceso.MainWindowHandle, WM_SYSCOMMAND, (IntPtr)0xf120, (IntPtr)0);

@@ -107,10 +107,12 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                 oFacturacion.Vent_SubTotal = this.dGravada + this.dexonerada + this.dinafecta + this.disc + this.dotros;
 
                 // Each block added to the observations is separated from the one before by a new
-                // line. No separator is added when the text is still empty.
-                if (this.sObservaciones.Trim().Length > 0)
+                // line. No separator is added when the text is still empty. The blocks go into a
+                // copy, so a later failed attempt does not leave them in the typed observations.
+                string sObservaciones = this.sObservaciones;
+                if (sObservaciones.Trim().Length > 0)
                 {
-                    this.sObservaciones += string.Format("{0}", Environment.NewLine);
+                    sObservaciones += string.Format("{0}", Environment.NewLine);
                 }
                 // A customer marked as a retention agent cannot be billed unless a retention
                 // percentage is configured.
@@ -123,11 +125,11 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                         // divided by 100 before the cast to double. For example, a total of 1000
                         // at 3% retains 30.
                         oFacturacion.Vent_MontoRetencion = oFacturacion.Vent_Total * (Double)(Globales.gRetencion / 100);
-                        if (this.sObservaciones.Trim().Length > 0)
+                        if (sObservaciones.Trim().Length > 0)
                         {
-                            this.sObservaciones += string.Format("{0}", Environment.NewLine);
+                            sObservaciones += string.Format("{0}", Environment.NewLine);
                         }
-                        this.sObservaciones += string.Format("Factura afecta a reteción {0}% - Monto retenido {1}", Globales.gRetencion, oFacturacion.Vent_MontoRetencion.ToString("N2"));
+                        sObservaciones += string.Format("Factura afecta a reteción {0}% - Monto retenido {1}", Globales.gRetencion, oFacturacion.Vent_MontoRetencion.ToString("N2"));
                     }
                     else
                     {
@@ -143,11 +145,11 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                 if (oFacturacion.Id_CondicionPago == 2)
                 {
 
-                    if (this.sObservaciones.Trim().Length > 0)
+                    if (sObservaciones.Trim().Length > 0)
                     {
-                        this.sObservaciones += string.Format("{0}", Environment.NewLine);
+                        sObservaciones += string.Format("{0}", Environment.NewLine);
                     }
-                    this.sObservaciones += string.Format("Cuota 001 - Pendiente de pago {0} || F. Vec: {1}",
+                    sObservaciones += string.Format("Cuota 001 - Pendiente de pago {0} || F. Vec: {1}",
                        (oFacturacion.Vent_Total - oFacturacion.Vent_MontoRetencion).ToString("N2"),
                        DateTime.Parse(oFacturacion.Vent_Fecha).AddDays(oFacturacion.Vent_Dias).ToString(Globales.FormatDate));
 
@@ -161,7 +163,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     });
                 }
 
-                oFacturacion.Vent_Observaciones = this.sObservaciones;
+                oFacturacion.Vent_Observaciones = sObservaciones;
                 oFacturacion.mon_simbolo = this.lblMaestro12.Text;
                 oFacturacion.name_moneda = this.nNameMoneda;
                 oFacturacion.Vent_Hora = DateTime.Now.ToString("HH:mm:ss");
@@ -272,10 +274,16 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
 
                         if (AppSite.Instance.DataType == VELRIVEX.ConfigManager.DataType.Cloud)
                         {
-                            // This runs after the sale is saved. If the hub call throws, the outer
-                            // catch shows the error, and printing and Limpiar are skipped for a
-                            // sale that is already stored.
-                            await this._hubProxy.Invoke("SendOrder", new object[] { Globales.gRucEmpresa , 0});
+                            // This runs after the sale is saved. If the hub call throws, its error
+                            // is shown and the stored sale is still printed and cleared.
+                            try
+                            {
+                                await this._hubProxy.Invoke("SendOrder", new object[] { Globales.gRucEmpresa , 0});
+                            }
+                            catch (Exception ex)
+                            {
+                                SysDialogs_OP.ShowErrorMessage(ex.Message);
+                            }
                         }
 
                         if (this.splashScreenManager2.IsSplashFormVisible)
@@ -338,10 +346,11 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                                     //Si no se genero un xml retornar error
                                     if (!documentoResponse.Exito)
                                     {
-                                        // The sale is already saved at this point. The exception
-                                        // goes to the outer catch, so no print and no Limpiar
-                                        // happen for this sale.
-                                        throw new ApplicationException(documentoResponse.MensajeError);
+                                        // The sale is already saved at this point. The error is
+                                        // shown and the sale is printed and cleared without its
+                                        // XML.
+                                        SysDialogs_OP.ShowErrorMessage(documentoResponse.MensajeError);
+                                        break;
                                     }
 
                                     oFacturacion.Vent_FileXML = documentoResponse.TramaXmlSinFirma;

@@ -76,10 +76,10 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     return;
                 }
             }
-            else if (Globales.ToNullDouble((this.txt_importe.Text)) > 0)
+            else if (Globales.ToNullDouble((this.txt_importe.Text)) >= 0)
             {
-                // Only a positive amount below the price is applied. Zero or less leaves the line
-                // unchanged.
+                // An amount below the price is applied, and zero clears the discount. Less than
+                // zero leaves the line unchanged.
                 oDetalle.Det_ImpDescuento = Globales.ToNullDouble((this.txt_importe.Text));
                 // 3.00 off 12.00 gives 25.
                 oDetalle.Det_PorDescuento = (Globales.ToNullDouble((this.txt_importe.Text)) * 100) / oDetalle.Det_Precio;
@@ -122,8 +122,9 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     return;
                 }
             }
-            else if (Globales.ToNullDouble((this.txt_porcentaje.Text)) > 0)
+            else if (Globales.ToNullDouble((this.txt_porcentaje.Text)) >= 0)
             {
+                // Zero clears the discount.
                 oDetalle.Det_PorDescuento = Globales.ToNullDouble((this.txt_porcentaje.Text));
                 // 25% of 12.00 gives 3.00.
                 oDetalle.Det_ImpDescuento = (Globales.ToNullDouble((this.txt_porcentaje.Text)) * oDetalle.Det_Precio / 100);
@@ -140,9 +141,11 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
 
         private void btn_cancelar_Click(object sender, EventArgs e)
         {
-            // Only the percentage is put back. The amount keeps whatever was last validated.
-            oDetalle.Det_PorDescuento = Por_Descuento;
+            // The percentage is put back, and the amount is rebuilt from it as Load does. Both
+            // come after Close, whose validation of the focused box applies its value again.
             this.Close();
+            oDetalle.Det_PorDescuento = Por_Descuento;
+            oDetalle.Det_ImpDescuento = (oDetalle.Det_Precio * Por_Descuento) / 100;
         }
 
 
