@@ -19,7 +19,7 @@ namespace VELRIVEX.Reniec
     {
         public abstract List<Contribuyente> Consultar_By_NroDocumento(string sNumero);
 
-        public abstract int Insertar(Contribuyente oCategoryBE);
+        public abstract int Insertar(Contribuyente oContribuyente);
 
         public abstract Task<Contribuyente> Consultar_By_WebApi(string sNumero);
 
@@ -322,7 +322,7 @@ namespace VELRIVEX.Reniec
         public static string returnstring(IDataReader reader, string columnName)
         {
             if (!reader.IsDBNull(reader.GetOrdinal(columnName)))
-                return (string)reader[columnName].ToString();
+                return reader[columnName].ToString();
             else
                 return "";
         }
@@ -342,7 +342,7 @@ namespace VELRIVEX.Reniec
             {
                 string ano = s.Substring(6, 4);
                 string mes = s.Substring(3, 2);
-                string dia = s.Substring(0, 2);;
+                string dia = s.Substring(0, 2);
                 return ano + mes + dia;
             }
             else
@@ -413,26 +413,26 @@ namespace VELRIVEX.Reniec
         /// </summary>
         public byte[] Encrypt(string pstrTextToEncrypt, byte[] bytKey)
         {
-            Rijndael myRijdael = Rijndael.Create();
+            Rijndael myRijndael = Rijndael.Create();
             byte[] bytEncrypted = null;
             byte[] bytReturn = null;
 
             try
             {
-                myRijdael.Key = bytKey;
-                myRijdael.GenerateIV();
+                myRijndael.Key = bytKey;
+                myRijndael.GenerateIV();
                 byte[] bytPlainText = System.Text.ASCIIEncoding.UTF8.GetBytes(pstrTextToEncrypt);
-                bytEncrypted = myRijdael.CreateEncryptor().TransformFinalBlock(bytPlainText, 0, bytPlainText.Length);
+                bytEncrypted = myRijndael.CreateEncryptor().TransformFinalBlock(bytPlainText, 0, bytPlainText.Length);
 
                 //' return IV and encrypted text combined. 
-                bytReturn = new byte[myRijdael.IV.Length + bytEncrypted.Length];
-                myRijdael.IV.CopyTo(bytReturn, 0);
-                bytEncrypted.CopyTo(bytReturn, myRijdael.IV.Length);
+                bytReturn = new byte[myRijndael.IV.Length + bytEncrypted.Length];
+                myRijndael.IV.CopyTo(bytReturn, 0);
+                bytEncrypted.CopyTo(bytReturn, myRijndael.IV.Length);
             }
             catch { }
             finally
             {
-                myRijdael.Clear();
+                myRijndael.Clear();
             } 
 
             return bytReturn;
@@ -440,15 +440,15 @@ namespace VELRIVEX.Reniec
 
         public string Decrypt(byte[] pbytTextToDecrypt, byte[] pbytKey)
         {
-            Rijndael myRijdael = Rijndael.Create();
-            byte[] bytIV = new byte[myRijdael.IV.Length];
+            Rijndael myRijndael = Rijndael.Create();
+            byte[] bytIV = new byte[myRijndael.IV.Length];
             // Input shorter than the IV throws here, before the try block, so it is not caught.
-            byte[] bytCipherText = new byte[pbytTextToDecrypt.Length - myRijdael.IV.Length];
+            byte[] bytCipherText = new byte[pbytTextToDecrypt.Length - myRijndael.IV.Length];
             string stringReturn = string.Empty;
 
             try
             {
-                myRijdael.Key = pbytKey;
+                myRijndael.Key = pbytKey;
 
                 //' extract IV from text to decrypt. 
                 System.Array.Copy(pbytTextToDecrypt, bytIV, bytIV.Length);
@@ -456,15 +456,15 @@ namespace VELRIVEX.Reniec
                 //' extract decrypted text from text to decrypt. 
                 System.Array.Copy(pbytTextToDecrypt, bytIV.Length, bytCipherText, 0, bytCipherText.Length);
 
-                myRijdael.IV = bytIV;
+                myRijndael.IV = bytIV;
                 // Any failure inside the try returns an empty string, which ConnectionString then
                 // treats as missing.
-                stringReturn = ASCIIEncoding.UTF8.GetString(myRijdael.CreateDecryptor().TransformFinalBlock(bytCipherText, 0, bytCipherText.Length));
+                stringReturn = ASCIIEncoding.UTF8.GetString(myRijndael.CreateDecryptor().TransformFinalBlock(bytCipherText, 0, bytCipherText.Length));
             }
             catch { }
             finally
             {
-                myRijdael.Clear();
+                myRijndael.Clear();
             }
             return stringReturn;
         }

@@ -39,14 +39,14 @@ namespace VELRIVEX.Reniec
             }
         }
 
-        public override int Insertar(Contribuyente oCategoryBE)
+        public override int Insertar(Contribuyente oContribuyente)
         {
             SqlCommand sqlCmd = new SqlCommand();
             SetCommandType(sqlCmd, CommandType.Text, "INSERT INTO Contribuyente (ruc, nombres, apellido_paterno, apellido_materno) VALUES (@ruc, @nombres, @apellido_paterno, @apellido_materno)");
-            AddParamToSQLCmd(sqlCmd, "@ruc", SqlDbType.VarChar, 20, ParameterDirection.Input, oCategoryBE.ruc);
-            AddParamToSQLCmd(sqlCmd, "@nombres", SqlDbType.VarChar, 150, ParameterDirection.Input, oCategoryBE.nombres);
-            AddParamToSQLCmd(sqlCmd, "@apellido_paterno", SqlDbType.VarChar, 100, ParameterDirection.Input, oCategoryBE.apellido_paterno);
-            AddParamToSQLCmd(sqlCmd, "@apellido_materno", SqlDbType.VarChar, 100, ParameterDirection.Input, oCategoryBE.apellido_materno);
+            AddParamToSQLCmd(sqlCmd, "@ruc", SqlDbType.VarChar, 20, ParameterDirection.Input, oContribuyente.ruc);
+            AddParamToSQLCmd(sqlCmd, "@nombres", SqlDbType.VarChar, 150, ParameterDirection.Input, oContribuyente.nombres);
+            AddParamToSQLCmd(sqlCmd, "@apellido_paterno", SqlDbType.VarChar, 100, ParameterDirection.Input, oContribuyente.apellido_paterno);
+            AddParamToSQLCmd(sqlCmd, "@apellido_materno", SqlDbType.VarChar, 100, ParameterDirection.Input, oContribuyente.apellido_materno);
             return ExecuteNonQuery(sqlCmd);
         }
 

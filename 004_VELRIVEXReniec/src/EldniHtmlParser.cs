@@ -37,7 +37,6 @@ namespace VELRIVEX.Reniec
                 }
 
                 string tag_name = columns[0].InnerText.Trim().ToLower();
-                string value = columns[1].InnerText.Trim();
 
                 if (tag_name.Equals(""))
                 {
