@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.AspNet.SignalR.Client;
 using VELRIVEX.Ambrosia.V1._5;
-using VELRIVEX.Ambrosia.V1._5.SingalR;
+using VELRIVEX.Ambrosia.V1._5.SignalR;
 using VELRIVEX.Ambrosia.V1._5.WF;
 using VELRIVEX.Stubs;
 using VELRIVEX.Utils;

@@ -2,7 +2,7 @@ using Microsoft.AspNet.SignalR.Client;
 using System;
 using System.Threading.Tasks;
 
-namespace VELRIVEX.Ambrosia.V1._5.SingalR
+namespace VELRIVEX.Ambrosia.V1._5.SignalR
 {
     public class SignalRMasterClient
     {
