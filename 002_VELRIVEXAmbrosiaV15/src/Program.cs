@@ -174,10 +174,7 @@ namespace VELRIVEX.Ambrosia.V1._5
                     AppSite.Instance.SetNodeValue("ConnectionString", connStr);
                 }
 
-                var source = "System";
-                var element = "FirstRun";
-                var constante = "0";
-                ini.IniWriteValue(source, element, constante);
+                ini.IniWriteValue("System", "FirstRun", "0");
             }
         }
 
@@ -722,7 +719,7 @@ namespace VELRIVEX.Ambrosia.V1._5
                 Globales.gPie_Texto_2 = Convert.ToString(dt.Rows[0]["Config_Pie_2"]);
                 Globales.Monto_min_boleta = Globales.ToNullDecimal(dt.Rows[0]["Config_MontoBoleta"]);
                 Globales.gCobrar_Efectivo = Globales.ToNullInt32(dt.Rows[0]["Config_CobrarEfec"]);
-                Globales.gDetraccion = (decimal)4;
+                Globales.gDetraccion = 4;
                 Globales.gISC = 0;
 
                 //Emisor electronico
