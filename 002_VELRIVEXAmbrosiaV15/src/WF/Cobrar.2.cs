@@ -105,11 +105,11 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     // Divides the group total by the total quantity. Example: lines 10×2 and 5×2
                     // give 30 / 4 = 7.5. A zero total quantity makes this division by zero on
                     // doubles, which gives Infinity or NaN, not an exception.
-                    double cantidad_individual = item.Det_Precio / cantidad_total;
+                    double precio_unitario = item.Det_Precio / cantidad_total;
                     // Price becomes the average per unit times the number of lines, and quantity
                     // becomes total quantity divided by lines. Their product stays the group
                     // total. Example: 7.5×2 = 15 and 4/2 = 2, so 15×2 = 30.
-                    item.Det_Precio = cantidad_individual * counter;
+                    item.Det_Precio = precio_unitario * counter;
                     item.Det_Cantidad = cantidad_total / counter;
                 }
             }

@@ -524,7 +524,7 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                 }
             }
             else
-                SendMessage(Proceso.MainWindowHandle, WM_SYSCOMMAND, (IntPtr)0xf120, (IntPtr)0);
+                SendMessage(Proceso.MainWindowHandle, WM_SYSCOMMAND, (IntPtr)SC_RESTORE, (IntPtr)0);
         }
     }
 }

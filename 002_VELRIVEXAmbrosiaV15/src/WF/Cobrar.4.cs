@@ -161,36 +161,36 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                     }
                     else
                     {
-                        using (GlobalForms.Consultar_Anexo f2_4 = new GlobalForms.Consultar_Anexo())
+                        using (GlobalForms.Consultar_Anexo frm = new GlobalForms.Consultar_Anexo())
                         {
                             // Restyles the shared search dialog for this screen: green title bar,
                             // no close box, 47-pixel header.
-                            f2_4.pnlTitle.BackColor = System.Drawing.Color.FromArgb(43, 186, 104);
-                            f2_4.ControlBox = false;
-                            f2_4.pnlTitle.Size = new System.Drawing.Size(f2_4.pnlTitle.Width, 47);
-                            f2_4.Id_Cuenta = Globales.gEmpresaId;
+                            frm.pnlTitle.BackColor = System.Drawing.Color.FromArgb(43, 186, 104);
+                            frm.ControlBox = false;
+                            frm.pnlTitle.Size = new System.Drawing.Size(frm.pnlTitle.Width, 47);
+                            frm.Id_Cuenta = Globales.gEmpresaId;
                             // The typed text is passed as the search filter, so the dialog opens
                             // already narrowed to it.
-                            f2_4.s_Like = TxtM.Text;
-                            f2_4.ShowDialog(this);
+                            frm.s_Like = TxtM.Text;
+                            frm.ShowDialog(this);
 
                             // An empty mID means the dialog closed without a choice.
-                            if (!f2_4.mID.Equals(""))
+                            if (!frm.mID.Equals(""))
                             {
-                                txt_nro_documento.Tag = f2_4.mID;
-                                txt_descripcion.Text = f2_4.mDescripcion;
-                                lbl_direccion.Text = f2_4.mDireccin;
-                                txt_nro_documento.Text = f2_4.mDocumento;
-                                btn_cliente.Tag = f2_4.Id_Cliente;
-                                iTipoDocumentoCliente = f2_4.Id_TipoDocumento;
-                                txt_departamento.Text = f2_4.mDepartamento;
-                                txt_provincia.Text = f2_4.mProvincia;
-                                txt_distrito.Text = f2_4.mDistrito;
-                                txt_ubigeo.Text = f2_4.mUbigeo;
-                                txt_tipoDoc.Text = f2_4.mTipoDocSunat;
-                                AgenteRetencion = f2_4.iAgenteRetencion;
+                                txt_nro_documento.Tag = frm.mID;
+                                txt_descripcion.Text = frm.mDescripcion;
+                                lbl_direccion.Text = frm.mDireccin;
+                                txt_nro_documento.Text = frm.mDocumento;
+                                btn_cliente.Tag = frm.Id_Cliente;
+                                iTipoDocumentoCliente = frm.Id_TipoDocumento;
+                                txt_departamento.Text = frm.mDepartamento;
+                                txt_provincia.Text = frm.mProvincia;
+                                txt_distrito.Text = frm.mDistrito;
+                                txt_ubigeo.Text = frm.mUbigeo;
+                                txt_tipoDoc.Text = frm.mTipoDocSunat;
+                                AgenteRetencion = frm.iAgenteRetencion;
 
-                                sEmail_Customer = f2_4.mEmail;
+                                sEmail_Customer = frm.mEmail;
                                 // Same tax ID rule as a direct match: invoice type is preselected
                                 // and the buyer type is forced to 3.
                                 if (this.txt_nro_documento.Text.Trim().Length == Globales.gDigitosRUC)
@@ -225,31 +225,31 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
             {
                 // F2 always opens the search, even with an empty box, which then sends an empty
                 // filter.
-                using (GlobalForms.Consultar_Anexo f2_4 = new GlobalForms.Consultar_Anexo())
+                using (GlobalForms.Consultar_Anexo frm = new GlobalForms.Consultar_Anexo())
                 {
-                    f2_4.pnlTitle.BackColor = System.Drawing.Color.FromArgb(43, 186, 104);
-                    f2_4.ControlBox = false;
-                    f2_4.pnlTitle.Size = new System.Drawing.Size(f2_4.pnlTitle.Width, 47);
-                    f2_4.Id_Cuenta = Globales.gEmpresaId;
-                    f2_4.s_Like = TxtM.Text;
-                    f2_4.ShowDialog(this);
+                    frm.pnlTitle.BackColor = System.Drawing.Color.FromArgb(43, 186, 104);
+                    frm.ControlBox = false;
+                    frm.pnlTitle.Size = new System.Drawing.Size(frm.pnlTitle.Width, 47);
+                    frm.Id_Cuenta = Globales.gEmpresaId;
+                    frm.s_Like = TxtM.Text;
+                    frm.ShowDialog(this);
 
-                    if (!f2_4.mID.Equals(""))
+                    if (!frm.mID.Equals(""))
                     {
-                        txt_nro_documento.Tag = f2_4.mID;
-                        txt_descripcion.Text = f2_4.mDescripcion;
-                        lbl_direccion.Text = f2_4.mDireccin;
-                        txt_nro_documento.Text = f2_4.mDocumento;
-                        btn_cliente.Tag = f2_4.Id_Cliente;
-                        iTipoDocumentoCliente = f2_4.Id_TipoDocumento;
-                        txt_departamento.Text = f2_4.mDepartamento;
-                        txt_provincia.Text = f2_4.mProvincia;
-                        txt_distrito.Text = f2_4.mDistrito;
-                        txt_ubigeo.Text = f2_4.mUbigeo;
-                        txt_tipoDoc.Text = f2_4.mTipoDocSunat;
-                        AgenteRetencion = f2_4.iAgenteRetencion;
+                        txt_nro_documento.Tag = frm.mID;
+                        txt_descripcion.Text = frm.mDescripcion;
+                        lbl_direccion.Text = frm.mDireccin;
+                        txt_nro_documento.Text = frm.mDocumento;
+                        btn_cliente.Tag = frm.Id_Cliente;
+                        iTipoDocumentoCliente = frm.Id_TipoDocumento;
+                        txt_departamento.Text = frm.mDepartamento;
+                        txt_provincia.Text = frm.mProvincia;
+                        txt_distrito.Text = frm.mDistrito;
+                        txt_ubigeo.Text = frm.mUbigeo;
+                        txt_tipoDoc.Text = frm.mTipoDocSunat;
+                        AgenteRetencion = frm.iAgenteRetencion;
 
-                        sEmail_Customer = f2_4.mEmail;
+                        sEmail_Customer = frm.mEmail;
                         if (this.txt_nro_documento.Text.Trim().Length == Globales.gDigitosRUC)
                         {
                             if (Program.Terminales.Ter_Facturacion == 1)
@@ -280,24 +280,24 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
         /// </summary>
         private void btn_descuento_Click(object sender, EventArgs e)
         {
-            using (SB.Digitar_Utilidad f2_4 = new SB.Digitar_Utilidad())
+            using (SB.Digitar_Utilidad frm = new SB.Digitar_Utilidad())
             {
-                f2_4.pnlTitle.Caption = "Digite descuento";
+                frm.pnlTitle.Caption = "Digite descuento";
 
-                f2_4.ShowDialog();
+                frm.ShowDialog();
 
                 // Only OK continues; cancelling the dialog changes nothing.
-                if (f2_4.DialogResult == DialogResult.OK)
+                if (frm.DialogResult == DialogResult.OK)
                 {
 
                     // Both sides go through Globales.ToNullDecimal, so the comparison uses the
                     // label text as displayed. An amount equal to the total is accepted.
-                    if (Globales.ToNullDecimal(f2_4.txt_result.Text) > Globales.ToNullDecimal(lbl_total.Text))
+                    if (Globales.ToNullDecimal(frm.txt_result.Text) > Globales.ToNullDecimal(lbl_total.Text))
                     {
                         SysDialogs_OP.ShowErrorMessage("¡El descuento no puede ser mayor al total a pagar!");                        
                         return;
                     } 
-                    lbl_descuento_.Text = Globales.ToNullDecimal(f2_4.txt_result.Text).ToString("N2");
+                    lbl_descuento_.Text = Globales.ToNullDecimal(frm.txt_result.Text).ToString("N2");
                     // Totals are recalculated, then the grid handler runs, which recalculates them
                     // once more.
                     Calcular_Totales();
@@ -342,18 +342,18 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
 
         private void btn_comentario_Click(object sender, EventArgs e)
         {
-            using (SB.Prompt f2_4 = new SB.Prompt())
+            using (SB.Prompt frm = new SB.Prompt())
             {
                 // The prompt opens with the current notes, trimmed, so the cashier edits them
                 // instead of retyping.
-                f2_4.txt_result.Text = sObservaciones.Trim();
-                f2_4.pnlTitle.Caption = "OBSERVACIONES";
-                f2_4.ShowDialog();
+                frm.txt_result.Text = sObservaciones.Trim();
+                frm.pnlTitle.Caption = "OBSERVACIONES";
+                frm.ShowDialog();
 
                 // Cancelling keeps the previous notes. On OK the text is stored untrimmed.
-                if (f2_4.DialogResult == DialogResult.OK)
+                if (frm.DialogResult == DialogResult.OK)
                 { 
-                    sObservaciones = f2_4.txt_result.Text;
+                    sObservaciones = frm.txt_result.Text;
                 }
             }
         }
@@ -369,15 +369,15 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
         /// </summary>
         private void btn_email_Click(object sender, EventArgs e)
         {
-            using (EmailTelefono f2_4 = new EmailTelefono())
+            using (EmailTelefono frm = new EmailTelefono())
             {
-                f2_4.txt_result.Text = Correo_Electronico.Trim();
-                f2_4.pnlTitle.Caption = "CORREO/TELÉFONO";
-                f2_4.ShowDialog();
+                frm.txt_result.Text = Correo_Electronico.Trim();
+                frm.pnlTitle.Caption = "CORREO/TELÉFONO";
+                frm.ShowDialog();
 
-                if (f2_4.DialogResult == DialogResult.OK)
+                if (frm.DialogResult == DialogResult.OK)
                 {
-                    Correo_Electronico = f2_4.txt_result.Text;
+                    Correo_Electronico = frm.txt_result.Text;
                 }
             }
         }

@@ -29,8 +29,6 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
                 SysDialogs_OP.ShowWarningMessage(Resource.MSG_Ingrese_Ruc_Valido);
                 return;
             }
-            int Id_Boleta = Globales.gId_Boleta;
-            int TipoDoc = Globales.ToNullInt32(this.cbo_tipodoc.SelectedValue);
 
             try
             {

@@ -243,10 +243,9 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
         {
             ChangeControlBoxColor(sender);
             Program.Id_Forma_Pago = ((SimpleButton)sender).Tag.ToNullInt32();
-            int pago = Program.Id_Forma_Pago;
             // Payment method 16 opens a second level of card buttons instead of taking the payment
             // at once; every other method goes straight to the accept action.
-            switch (pago)
+            switch (Program.Id_Forma_Pago)
             {
                 case 16:
                     Load_Button_Tarjetas();
