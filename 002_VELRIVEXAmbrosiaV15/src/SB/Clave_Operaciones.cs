@@ -88,14 +88,14 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         /// </summary>
         private VELRIVEX.Entities.Empleado setData()
         {
-            return new List<VELRIVEX.Entities.Empleado> { new VELRIVEX.Entities.Empleado
+            return new VELRIVEX.Entities.Empleado
                 { 
                     ID = Program.Terminales.ID,
                     Paterno = "" , 
                     Materno = "",
                     Nombre="",
                     Codigo= txt_result.Text
-                }}[0];
+                };
         }
         #endregion
 

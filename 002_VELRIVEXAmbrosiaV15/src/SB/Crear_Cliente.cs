@@ -61,8 +61,6 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             if (!mValidarObligatorio())
                 return;
 
-            String msg = String.Empty;
-
             this.ReturnValue = 0;
 
             VELRIVEX.Entities.Ventas.Clientes oEntidad = new Entities.Ventas.Clientes();
@@ -226,17 +224,17 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             // in its list.
             if (Globales.ToNullInt32(System.Configuration.ConfigurationManager.AppSettings["UbigeoDep"]) > 0)
             {
-                cbo_departamento.SelectedValue = Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["UbigeoDep"]);
+                cbo_departamento.SelectedValue = System.Configuration.ConfigurationManager.AppSettings["UbigeoDep"];
             }
             cbo_departamento_SelectionChangeCommitted(null, null);
             if (Globales.ToNullInt32(System.Configuration.ConfigurationManager.AppSettings["UbigeoPrv"]) > 0)
             {
-                cbo_ciudad.SelectedValue = Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["UbigeoPrv"]);
+                cbo_ciudad.SelectedValue = System.Configuration.ConfigurationManager.AppSettings["UbigeoPrv"];
             }
             cbo_ciudad_SelectionChangeCommitted(null, null);
             if (Globales.ToNullInt32(System.Configuration.ConfigurationManager.AppSettings["UbigeoDefault"]) > 0)
             {
-                cbo_distrito.SelectedValue = Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["UbigeoDefault"]);
+                cbo_distrito.SelectedValue = System.Configuration.ConfigurationManager.AppSettings["UbigeoDefault"];
             }
 
             VELRIVEX.Utils.Controls.LoadComboAll<VELRIVEX.Entities.Item>(this.cbo_tipoCliente, VELRIVEX.Business.Comunes.Consultar_Tipo_Clientes(Globales.gEmpresaId), "Codigo", "Nombre");
@@ -247,12 +245,12 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             {
                 if (NroDocumento.Trim().Length == Globales.gDigitosRUC)
                 {
-                    cbo_tipo_documento.SelectedValue = "3";
+                    cbo_tipo_documento.SelectedValue = ((int)General.Tipo_Documento.RUC).ToString();
                 }
                 else
                 {
                     if (NroDocumento.Trim().Length == Globales.gDigitosDNI)
-                        cbo_tipo_documento.SelectedValue = "1";
+                        cbo_tipo_documento.SelectedValue = ((int)General.Tipo_Documento.DNI).ToString();
                 }
                 txtRuc.Text = NroDocumento;
             }
@@ -317,7 +315,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         private void cbo_tipo_documento_SelectionChangeCommitted(object sender, EventArgs e)
         {
             // Type 3 relabels the name fields for a company, with a business name and an alias.
-            if (Globales.ToNullInt32(this.cbo_tipo_documento.SelectedValue) == 3)
+            if (Globales.ToNullInt32(this.cbo_tipo_documento.SelectedValue) == (int)General.Tipo_Documento.RUC)
             {
                 this.lblMaestro3.Text = "Razón social :";
                 this.lblMaestro4.Text = "Alias :";
@@ -358,9 +356,9 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 if (this.Estado == Control.EEstado.Nuevo)
                 {
                     int iTipoDocumento = Globales.ToNullInt32(this.cbo_tipo_documento.SelectedValue);
-                    if (iTipoDocumento == 3
+                    if (iTipoDocumento == (int)General.Tipo_Documento.RUC
                         ||
-                        iTipoDocumento == 1
+                        iTipoDocumento == (int)General.Tipo_Documento.DNI
                         )
                     {
                         List<Entities.Ventas.Clientes> lst_clientes = VELRIVEX.Business.Clientes.Consultar_By_Ruc(Globales.gEmpresaId, txtRuc.Text);
@@ -394,9 +392,9 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     {
                         int iTipoDocumento = Globales.ToNullInt32(this.cbo_tipo_documento.SelectedValue);
                         if (
-                            iTipoDocumento == 3
+                            iTipoDocumento == (int)General.Tipo_Documento.RUC
                             ||
-                            iTipoDocumento == 1
+                            iTipoDocumento == (int)General.Tipo_Documento.DNI
                             )
                         {
                             this.txtNombre.Text = o_extraer_datos.oContribuyente.nombre_o_razon_social;

@@ -194,7 +194,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
 
                     if (btn != null)
                     {
-                        if (btn.Tecla.ToString().ToUpper() == e.KeyCode.ToString().ToUpper())
+                        if (btn.Tecla.ToUpper() == e.KeyCode.ToString().ToUpper())
                         {
                             // A key press runs the button as a click does, password check
                             // included.
