@@ -28,7 +28,6 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         private void KD_dialog_Load(object sender, EventArgs e)
         {
             flowLayoutPanelItemList.Controls.Clear();
-            int length = 0;
             for (int i = 0; i < iOrdenPedido.Count; i++)
             {
                 Button btn = new Button();
@@ -58,12 +57,11 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     }
                 }
 
-                btn.Font = new Font("Arial", 9.0f, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), GraphicsUnit.Point);
+                btn.Font = new Font("Arial", 9.0f, System.Drawing.FontStyle.Bold, GraphicsUnit.Point);
                 btn.TextAlign = ContentAlignment.TopLeft;
                 btn.TextImageRelation = TextImageRelation.ImageAboveText;
 
                 flowLayoutPanelItemList.Controls.Add(btn);
-                length++;
             }
         }
 
@@ -71,8 +69,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
         {
             Button button = sender as Button;
             // The update runs only after the user confirms.
-            int sn = VELRIVEX.Utils.SysDialogs_OP.ShowQueseMessage("¿Está seguro que desea atender este pedido?")?1:0;
-            if (sn == 1)
+            if (VELRIVEX.Utils.SysDialogs_OP.ShowQueseMessage("¿Está seguro que desea atender este pedido?"))
             {
                 int result = Pedido.Atender_Detalle_Pedido_Articulo(Globales.ToNullInt32(button.Tag), (int)Orden_Pedido.Estado_Pedido.atendido);
                 // The dialog closes only when the update reports affected rows. On zero it stays

@@ -86,13 +86,12 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                 // Rows are grouped by order ID, which gives one tile per order. The cast to long
                 // requires "ID" to be a bigint column.
                 var groupedItems = orders.AsEnumerable().GroupBy(fila =>fila.Field<long>("ID")).Select(g => new { ID = g.Key, item = g });
-                int length = 0;
                 foreach (var item in groupedItems)
                 {
 
                     // The view holds only this order's rows, so it always has at least one row.
                     // The dialog reads the header fields from row 0.
-                    DataView dv = dv = orders.AsEnumerable().Where(fila => fila.Field<long>("ID") == item.ID).AsDataView();
+                    DataView dv = orders.AsEnumerable().Where(fila => fila.Field<long>("ID") == item.ID).AsDataView();
 
                     Button btn = new Button();
                     btn.Tag = dv;
@@ -125,12 +124,11 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     btn.Text += "\n" + " ========= PENDIENTE ========== ";
                     btn.Text += "\n\n" + itemInOrdenList;
                     btn.Text +=  "\n__________ " + item.ID +" __________ " ;
-                    btn.Font = new Font("Arial", 9.0f, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), GraphicsUnit.Point);
+                    btn.Font = new Font("Arial", 9.0f, System.Drawing.FontStyle.Bold, GraphicsUnit.Point);
                     btn.TextAlign = ContentAlignment.TopLeft;
                     btn.TextImageRelation = TextImageRelation.ImageAboveText;
 
                     flowLayoutPanelItemList.Controls.Add(btn);
-                    length++;
                 }
 	        }
 	        catch (Exception ex)

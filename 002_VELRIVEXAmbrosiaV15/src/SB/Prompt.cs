@@ -62,21 +62,21 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
             {
                 // The redirection state is kept so it can be reverted after the start.
                 var wow64Value = IntPtr.Zero;
-                bool wow64Flag = false;
+                bool wow64RedirectionDisabled = false;
 
                 // If on a 64-bit OS turn off the feature of x86 applications writing to the System32 folder on 64-bit Windows
                 if (Environment.Is64BitOperatingSystem)
-                    wow64Flag = Wow64DisableWow64FsRedirection(ref wow64Value); // Both functions return false on failure
+                    wow64RedirectionDisabled = Wow64DisableWow64FsRedirection(ref wow64Value); // Both functions return false on failure
 
                 try
                 {
                     // Launches by bare file name, so the system path search resolves it while
                     // redirection is off.
-                    using (Process process2 = new Process())
+                    using (Process proceso = new Process())
                     {
-                        process2.StartInfo.FileName = OnScreenKeyboadApplication;
+                        proceso.StartInfo.FileName = OnScreenKeyboadApplication;
 
-                        process2.Start();
+                        proceso.Start();
                     }
                 }
                 catch (System.ComponentModel.Win32Exception ex)
@@ -91,7 +91,7 @@ namespace VELRIVEX.Ambrosia.V1._5.SB
                     {
                         // Reverts only if the disable call succeeded, since a failed disable leaves no
                         // state to restore.
-                        if (wow64Flag)
+                        if (wow64RedirectionDisabled)
                             Wow64RevertWow64FsRedirection(wow64Value);
                     }
                 }
