@@ -159,7 +159,7 @@ namespace VELRIVEX.Ambrosia.V1._5.Administracion
             // Only module code 3 shows the full-screen option, and choosing it checks that option.
             // Any other module hides and clears it. Load does not run this, so on opening the
             // checkbox shows the saved value.
-            if (Globales.ToNullInt32(cbo_modulo.SelectedValue) == 3)
+            if (Globales.ToNullInt32(cbo_modulo.SelectedValue) == (int)TipoModulos.Caja)
             {
                 chk_displayFull.Checked = true;
                 chk_displayFull.Visible = true;
@@ -183,8 +183,7 @@ namespace VELRIVEX.Ambrosia.V1._5.Administracion
 
         private void cbo_tipo__impresora_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            int tipoI = Globales.ToNullInt32(cbo_tipo__impresora.SelectedValue);
-            if (tipoI == 101)
+            if (Globales.ToNullInt32(cbo_tipo__impresora.SelectedValue) == 101)
             {
                 Utils.Controls.LoadComboAll<Puertos>(cbo_impresora, Business.Puertos.Consultar(new Puertos { ID = 0, Pue_NomPuerto = "" }), "ID", "Pue_NomPuerto");
                 // Refreshes Tipo_Puerto for the port list that was just loaded. This writes

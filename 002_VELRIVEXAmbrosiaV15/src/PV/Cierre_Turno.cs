@@ -124,39 +124,39 @@ namespace VELRIVEX.Ambrosia.V1._5.PV
                     oTicket.TextoCentro(item.Nombre, false, true);
                     oTicket.NewLine();
                     oTicket.lineasGuio();
-                    foreach (DataRow item2 in dt.Rows)
+                    foreach (DataRow fila in dt.Rows)
                     {
                         // idReg picks the value column to show: 1 and 4 print ValorEntero, 2 and 3
                         // print ValorTesto, and 5 to 9 print ValorMoney with
                         // Globales.Decimales_Precio digits (with 2, 1234.5 prints as 1,234.50 in a
                         // culture using those separators). Rows with any other idReg are skipped.
-                        switch (Globales.ToNullInt32(item2["idReg"]))
+                        switch (Globales.ToNullInt32(fila["idReg"]))
                         {
-                            case 1: oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", item2["ValorEntero"]));
+                            case 1: oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", fila["ValorEntero"]));
                                 break;
                             case 2:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", item2["ValorTesto"]));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", fila["ValorTesto"]));
                                 break;
                             case 3:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", item2["ValorTesto"]));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", fila["ValorTesto"]));
                                 break;
                             case 4:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", item2["ValorEntero"]));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", fila["ValorEntero"]));
                                 break;
                             case 5:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(item2["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(fila["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
                                 break;
                             case 6:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(item2["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(fila["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
                                 break;
                             case 7:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(item2["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(fila["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
                                 break;
                             case 8:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(item2["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(fila["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
                                 break;
                             case 9:
-                                oTicket.TextoExtremos(string.Format("{0}", item2["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(item2["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
+                                oTicket.TextoExtremos(string.Format("{0}", fila["Dsc"]), string.Format("{0}", Globales.ToNullDecimal(fila["ValorMoney"]).ToString(string.Format("N{0}", Globales.Decimales_Precio))));
                                 break;
                         }
                     }

@@ -67,15 +67,15 @@ namespace VELRIVEX.Ambrosia.V1._5.PV
         {
             // The cast only holds while the grid's DataSource is the List set in Load; any other
             // source type makes it throw.
-            var _l = (List<VELRIVEX.Entities.Ventas.Facturacion>)grv_listado.DataSource;
+            var _documentos = (List<VELRIVEX.Entities.Ventas.Facturacion>)grv_listado.DataSource;
             // Sales total: excludes credit-payment rows (condition 2), inactive rows (state 51)
             // and credit notes (document 4). Example: sales 100.00, credit 30.00 and an active
             // note of 20.00 give 110.00.
-            double soles = _l.FindAll(p => p.Id_CondicionPago != 2 && p.Id_Estado != 51 && p.Id_Documento != 4).Sum(p => p.Vent_Total);
-            double nota_credito = _l.FindAll(p => p.Id_Estado != 51 && p.Id_Documento == 4).Sum(p => p.Vent_Total);
+            double soles = _documentos.FindAll(p => p.Id_CondicionPago != 2 && p.Id_Estado != 51 && p.Id_Documento != 4).Sum(p => p.Vent_Total);
+            double nota_credito = _documentos.FindAll(p => p.Id_Estado != 51 && p.Id_Documento == 4).Sum(p => p.Vent_Total);
             // Credit rows leave out inactive rows and credit notes too; active notes are only
             // subtracted, whatever their payment condition.
-            double credito = _l.FindAll(p => p.Id_CondicionPago == 2 && p.Id_Estado != 51 && p.Id_Documento != 4).Sum(p => p.Vent_Total);
+            double credito = _documentos.FindAll(p => p.Id_CondicionPago == 2 && p.Id_Estado != 51 && p.Id_Documento != 4).Sum(p => p.Vent_Total);
             lbl_total.Text = ((soles + credito) - nota_credito).ToString("N2");
         }
 

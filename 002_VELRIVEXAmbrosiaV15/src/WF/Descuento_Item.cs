@@ -51,13 +51,13 @@ namespace VELRIVEX.Ambrosia.V1._5.WF
 
         private void txt_importe_Validating(object sender, CancelEventArgs e)
         {
-            if (Globales.ToNullDouble((this.txt_importe.Text)) > (double)oDetalle.Det_Precio)
+            if (Globales.ToNullDouble((this.txt_importe.Text)) > oDetalle.Det_Precio)
             {
                 SysDialogs_OP.ShowErrorMessage("El descuento no puede ser mayor que el precio");
                 e.Cancel = true;
                 return;
             }
-            else if (Globales.ToNullDouble((this.txt_importe.Text)) == (double)oDetalle.Det_Precio)
+            else if (Globales.ToNullDouble((this.txt_importe.Text)) == oDetalle.Det_Precio)
             {
                 // A discount equal to the price is never stored as a discount. Confirming marks
                 // the line complimentary, sets its tax code and closes with OK. Declining keeps
