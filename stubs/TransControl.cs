@@ -1,4 +1,4 @@
-// Stand-in for the TransControl library's namespace: Cobrar.3.cs imports it and uses nothing
+// Stand-in for the TransControl library's namespace: Cobrar.Totales.cs imports it and uses nothing
 // from it, so the namespace only has to exist.
 namespace TransControl
 {

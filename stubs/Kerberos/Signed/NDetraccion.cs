@@ -1,5 +1,5 @@
 // Stand-in for the electronic-invoice library's namespace Kerberos.Signed.NDetraccion (detraction
-// documents). WF/Cobrar.3.cs imports it and uses nothing from it; this type only makes it exist.
+// documents). WF/Cobrar.Totales.cs imports it and uses nothing from it; this type only makes it exist.
 namespace Kerberos.Signed.NDetraccion
 {
     internal static class EspacioDeNombres
